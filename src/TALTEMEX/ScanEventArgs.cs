@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using Microsoft.VisualBasic.FileIO;
+
+namespace TALTEMEX
+{
+    /// <summary>
+    /// Structure for the event args of a scan operation's events, namely <see cref="ScanEventType.Scanned"/>.
+    /// </summary>
+    public struct ScanEventArgs : IEquatable<ScanEventArgs>
+    {
+        /// <summary>
+        /// The event type.
+        /// </summary>
+        public ScanEventType EventType;
+
+        /// <summary>
+        /// The file system object found directly under the caller-specified root directory.
+        /// </summary>
+        public string Path;
+
+        /// <summary>
+        /// Constructor only initializes <see cref="EventType"/> and <see cref="Path"/>.
+        /// </summary>
+        /// <param name="_EventType">The event type, same as <see cref="EventType"/>.</param>
+        /// <param name="_Path">The file system object path, same as <see cref="Path"/>.</param>
+        public ScanEventArgs(ScanEventType _EventType, string _Path)
+        {
+            EventType = _EventType;
+            Path = _Path;
+        }
+
+        public static bool operator ==(ScanEventArgs x, ScanEventArgs y)
+        {
+            // String == compares path text ordinally and case-sensitively, so two paths that
+            // differ only in letter case are not equal.
+            return x.EventType == y.EventType && x.Path == y.Path;
+        }
+
+        public static bool operator !=(ScanEventArgs x, ScanEventArgs y)
+        {
+            return !(x == y);
+        }
+
+        public bool Equals(ScanEventArgs other)
+        {
+            return this == other;
+        }
+
+        public override bool Equals(object obj)
+        {
+            // Null and objects of any other type are never equal.
+            if (obj is ScanEventArgs)
+            {
+                ScanEventArgs ep = (ScanEventArgs)obj;
+                return this == ep;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        public override int GetHashCode()
+        {
+            // A null Path hashes as 0, which matches == treating two null paths as equal, so equal
+            // events always share a hash code.
+            return (EventType.GetHashCode() ^ (Path?.GetHashCode() ?? 0));
+        }
+    }
+}

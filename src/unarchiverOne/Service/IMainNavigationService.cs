@@ -1,0 +1,7 @@
+namespace unarchiverOne.Service
+{
+    interface IMainNavigationService
+    {
+        void SelectNavigationItem(string name);
+    }
+}

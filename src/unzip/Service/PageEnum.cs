@@ -1,0 +1,10 @@
+namespace unzip.Service
+{
+    public enum PageEnum
+    {
+        DefaultPage,
+        UncompressPage,
+        CompressPage,
+        SecureExtractPage
+    }
+}

@@ -1,0 +1,8 @@
+namespace unzip.Utility
+{
+    public enum OperatorType
+    {
+        Compress = 0,
+        UnCompress
+    }
+}
