@@ -1,6 +1,5 @@
 using Microsoft.UI.Xaml;
 using Microsoft.Windows.ApplicationModel.Resources;
-using Microsoft.Windows.ApplicationModel.Resources.Projection;
 
 namespace unzip.Common
 {

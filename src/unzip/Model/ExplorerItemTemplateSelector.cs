@@ -1,4 +1,3 @@
-using unzip.DataModel;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using System;

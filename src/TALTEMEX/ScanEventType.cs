@@ -1,0 +1,10 @@
+namespace TALTEMEX
+{
+    /// <summary>
+    /// The kinds of event a scan reports.
+    /// </summary>
+    public enum ScanEventType
+    {
+        Scanned
+    }
+}
