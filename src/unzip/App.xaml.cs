@@ -38,6 +38,7 @@ namespace unzip
         protected override void OnLaunched(LaunchActivatedEventArgs args)
         {
             ConfigureLog();
+            AppConfig.Start();
             mainwindow = new MainWindow();
             mainwindow.Activate();
         }

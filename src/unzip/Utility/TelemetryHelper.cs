@@ -5,7 +5,7 @@ namespace unzip.Utility
 {
     /// <summary>
     /// Telemetry events of the app. The configuration names no connection string, so events reach
-    /// no service.
+    /// no service. SendTcLogEvent hands usage events to DAHelper.
     /// </summary>
     public static class TelemetryHelper
     {
@@ -13,7 +13,7 @@ namespace unzip.Utility
 
         public static void SendTcLogEvent(string name, string label)
         {
-            telemetryClient.TrackEvent(name, new System.Collections.Generic.Dictionary<string, string> { { "label", label } });
+            NSDAHelper.DAHelper.PostDAData(name, 1, label);
         }
     }
 }
