@@ -515,5 +515,10 @@ namespace unzip.Common
                 return false;
             }
         }
+
+        /// <summary>
+        /// Whether a file extracted on its own is opened afterwards; false until SettingsDialog sets it.
+        /// </summary>
+        public static bool IsOpenFileAfterExtract() => GetCfgKeyValue("IsOpenFileAfterExtract", false);
     }
 }

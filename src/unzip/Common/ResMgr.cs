@@ -12,7 +12,8 @@ namespace unzip.Common
         public static string T(string key)
         {
             loader ??= new ResourceLoader();
-            return loader.GetString(key);
+            // A resw name with dots is indexed as a path ("a.b" as "a/b"), and only that form is found.
+            return loader.GetString(key.Replace('.', '/'));
         }
     }
 }
