@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Web;
+using log4net;
+using unzip.Common;
+using Windows.Management.Deployment;
+
+namespace unzip.Utility
+{
+    /// <summary>
+    /// The apps the extraction results promote: whether they are installed, and their store page.
+    /// </summary>
+    [System.Runtime.Versioning.SupportedOSPlatform("windows10.0.18362.0")]
+    public static class PromoteUtility
+    {
+        private static readonly ILog log = LogManager.GetLogger(typeof(PromoteUtility));
+
+        /// <summary>
+        /// Package family name prefixes of the promoted app and the promoted security app. These
+        /// are neutral placeholders: the real package ids are not known here.
+        /// </summary>
+        private const string PromotedAppFamilyPrefix = "ExamplePublisher.PromotedApp";
+        private const string PromotedSecurityAppFamilyPrefix = "ExamplePublisher.PromotedSecurityApp";
+
+        /// <summary>
+        /// Whether the promoted app is installed for the current user; the package list is read
+        /// off the UI thread.
+        /// </summary>
+        public static Task<bool> isCleanerOneInstalled()
+        {
+            return Task.Run(() => IsInstalled(PromotedAppFamilyPrefix));
+        }
+
+        /// <summary>
+        /// Whether the promoted security app is installed for the current user.
+        /// </summary>
+        public static bool isTMMSInstalled()
+        {
+            return IsInstalled(PromotedSecurityAppFamilyPrefix);
+        }
+
+        /// <summary>
+        /// Opens the promoted app's store page (CommonDef.AdsCompainLink) in the Microsoft Store.
+        /// </summary>
+        public static Task DownloadCleanerone()
+        {
+            var query = HttpUtility.ParseQueryString(new Uri(CommonDef.AdsCompainLink).Query);
+            unarchiverOne.Utility.AppLauncher.LaunchUWPAppLandingPage(query["productid"], query["cid"]);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// A package list that cannot be read counts as not installed.
+        /// </summary>
+        private static bool IsInstalled(string familyNamePrefix)
+        {
+            try
+            {
+                return new PackageManager().FindPackagesForUser(string.Empty)
+                    .Any(p => p.Id.FamilyName.StartsWith(familyNamePrefix, StringComparison.OrdinalIgnoreCase));
+            }
+            catch (Exception e)
+            {
+                log.Debug("PromoteUtility.IsInstalled failed: " + e.Message);
+                return false;
+            }
+        }
+    }
+}
