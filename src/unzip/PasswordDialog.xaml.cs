@@ -22,9 +22,9 @@ namespace unzip
         public PasswordDialog(string name, bool isMulti)
         {
             this.InitializeComponent();
-            Title = ResMgr.T("PASSWORD_DIALOG_TITLE");
+            Title = ResMgr.T("PASSWORD_TITLE");
             PrimaryButtonText = ResMgr.T("POPUP_DIALOAG_OK_BTN");
-            CloseButtonText = ResMgr.T(isMulti ? "PASSWORD_DIALOG_SKIP" : "ALL_CANCEL");
+            CloseButtonText = ResMgr.T(isMulti ? "ALL_SKIP" : "ALL_CANCEL");
             TbFileName.Text = name;
         }
 
