@@ -61,5 +61,29 @@ namespace unzip
             appender.ActivateOptions();
             log4net.Config.BasicConfigurator.Configure(LogManager.GetRepository(typeof(App).Assembly), appender);
         }
+
+        /// <summary>
+        /// Puts the window above all others that are not topmost; a zero handle means mainwindow.
+        /// </summary>
+        public void SetWindowTop(IntPtr hwnd)
+        {
+            unarchiverOne.Utility.WindowUtility.SetWindowTop(hwnd == IntPtr.Zero ? WinRT.Interop.WindowNative.GetWindowHandle(mainwindow) : hwnd);
+        }
+
+        /// <summary>
+        /// Takes the topmost state off again (the window stays in front); a zero handle means mainwindow.
+        /// </summary>
+        public void SetWindowNoTopmost(IntPtr hwnd)
+        {
+            unarchiverOne.Utility.WindowUtility.SetWindowNoTopmost(hwnd == IntPtr.Zero ? WinRT.Interop.WindowNative.GetWindowHandle(mainwindow) : hwnd);
+        }
+
+        /// <summary>
+        /// Sizes mainwindow to width x height effective pixels.
+        /// </summary>
+        public void SetSimpleWindowSize(int width, int height)
+        {
+            unarchiverOne.Utility.WindowUtility.SetWindowSize(WinRT.Interop.WindowNative.GetWindowHandle(mainwindow), mainwindow, width, height);
+        }
     }
 }

@@ -5,12 +5,12 @@ using Windows.System;
 using unzip.Intermediate;
 using unzip.Model;
 using SevenZipRT;
+using ExtractArchiveResult = SevenZipRT.ExtractArchiveResult;
 using Windows.UI.Core;
 using unzip.Utility;
 using unzip.Common;
 using Windows.Security.Credentials;
 using unzip.View;
-using Windows.UI.Xaml.Controls;
 
 namespace unzip.Frwk
 {

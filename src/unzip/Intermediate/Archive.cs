@@ -21,6 +21,7 @@ namespace unzip.Intermediate
         /// later be removed.
         /// </summary>
         public StartExtractDelegate archiveDelegate;
+        private SevenZipRT.SevenZipProxy sevenZipProxy;
 
         public Archive()
         {
@@ -37,14 +38,14 @@ namespace unzip.Intermediate
         /// Reopens the already initialised archive with no password and maps a true result to
         /// Success, otherwise returns the status the proxy reported.
         /// </summary>
-        private OpenArchiveResult lv()
+        private SevenZipRT.OpenArchiveResult lv()
         {
             bool result = false;
-            OpenArchiveResult openArchiveResult = OpenArchiveResult.Success;
+            SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.Success;
             string password = null;
             result = sevenZipProxy.DecompressOpen(password, out openArchiveResult);
             if (result)
-                return OpenArchiveResult.Success;
+                return SevenZipRT.OpenArchiveResult.Success;
             return openArchiveResult;
         }
         #endregion
@@ -84,12 +85,12 @@ namespace unzip.Intermediate
         /// each step runs only if the previous one succeeded. If the load or init fails before
         /// open, the returned status stays Success even though the open did not happen.
         /// </summary>
-        public async Task<OpenArchiveResult> OpenAsync(string path)
+        public async Task<SevenZipRT.OpenArchiveResult> OpenAsync(string path)
         {
             return await Task.Run(() =>
             {
                 var result = false;
-                OpenArchiveResult openArchiveResult = OpenArchiveResult.Success;
+                SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.Success;
                 string key = "";
                 result = sevenZipProxy.Load7zLib(key);
                 if (result)
@@ -104,7 +105,7 @@ namespace unzip.Intermediate
                 }
 
                 if (result)
-                    return OpenArchiveResult.Success;
+                    return SevenZipRT.OpenArchiveResult.Success;
                 return openArchiveResult;
             });
         }
@@ -113,16 +114,16 @@ namespace unzip.Intermediate
         /// Opens again without a password and without reloading or reinitialising; path is ignored,
         /// so a prior OpenAsync must have initialised the archive.
         /// </summary>
-        public async Task<OpenArchiveResult> ReOpenAsync(string path)
+        public async Task<SevenZipRT.OpenArchiveResult> ReOpenAsync(string path)
         {
             return await Task.Run(() =>
             {
                 var result = false;
                 string password = null;
-                OpenArchiveResult openArchiveResult = OpenArchiveResult.Success;
+                SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.Success;
                 result = sevenZipProxy.DecompressOpen(password, out openArchiveResult);
                 if (result)
-                    return OpenArchiveResult.Success;
+                    return SevenZipRT.OpenArchiveResult.Success;
                 return openArchiveResult;
             });
         }
@@ -130,15 +131,15 @@ namespace unzip.Intermediate
         /// <summary>
         /// Same as ReOpenAsync but with a password; path is ignored here too.
         /// </summary>
-        public async Task<OpenArchiveResult> OpenWithPasswordAsync(string path, string password)
+        public async Task<SevenZipRT.OpenArchiveResult> OpenWithPasswordAsync(string path, string password)
         {
             return await Task.Run(() =>
             {
                 var result = false;
-                OpenArchiveResult openArchiveResult = OpenArchiveResult.Success;
+                SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.Success;
                 result = sevenZipProxy.DecompressOpen(password, out openArchiveResult);
                 if (result)
-                    return OpenArchiveResult.Success;
+                    return SevenZipRT.OpenArchiveResult.Success;
                 return openArchiveResult;
             });
         }
@@ -146,22 +147,22 @@ namespace unzip.Intermediate
         /// <summary>
         /// Always extracts the whole archive; items is ignored.
         /// </summary>
-        public async Task<ExtractArchiveResult> ExtractAsync(UInt32[] items, string outputFolderPath, CustomConfigInfo info)
+        public async Task<SevenZipRT.ExtractArchiveResult> ExtractAsync(UInt32[] items, string outputFolderPath, CustomConfigInfo info)
         {
             return await Task.Run(
                 () =>
                 {
                     var result = false;
-                    ExtractArchiveResult eResult = ExtractArchiveResult.Success;
+                    SevenZipRT.ExtractArchiveResult eResult = SevenZipRT.ExtractArchiveResult.Success;
                     result = sevenZipProxy.DecompressExtractArchive(outputFolderPath, info, out eResult);
                     if (result)
-                        return ExtractArchiveResult.Success;
+                        return SevenZipRT.ExtractArchiveResult.Success;
                     return eResult;
                 }
                 );
         }
 
-        public async Task<ExtractArchiveResult> ExtractFilesFromArchiveAsync(UInt32[] items,
+        public async Task<SevenZipRT.ExtractArchiveResult> ExtractFilesFromArchiveAsync(UInt32[] items,
             String parentFolderName,
            Windows.Storage.StorageFolder outputFolder, CustomConfigInfo info)
         {
@@ -170,7 +171,7 @@ namespace unzip.Intermediate
             return await Task.Run(() =>
             {
                 var result = false;
-                ExtractArchiveResult eResult = ExtractArchiveResult.None;
+                SevenZipRT.ExtractArchiveResult eResult = SevenZipRT.ExtractArchiveResult.None;
 
                 // A null or empty selection means extract everything rather than nothing.
                 if (items == null || items.Length == 0)
@@ -185,7 +186,7 @@ namespace unzip.Intermediate
                            info, out eResult);
                 }
                 if (result)
-                    return ExtractArchiveResult.Success;
+                    return SevenZipRT.ExtractArchiveResult.Success;
 
                 return eResult;
             });

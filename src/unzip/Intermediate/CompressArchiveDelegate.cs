@@ -1,4 +1,3 @@
-using StorageUtility;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -57,7 +56,7 @@ namespace unzip.Intermediate
             // All compression, including the callbacks it raises, runs on a pool thread so the
             // window stays responsive.
             var ret = await Task.Run(() => {
-                CompressArchiveResult rslt = CompressArchiveResult.Success;
+                SevenZipRT.CompressArchiveResult rslt = SevenZipRT.CompressArchiveResult.Success;
                 // load 7z lib
                 string dllPath = "";
                 SevenZipProxy sevenZipProxy = new SevenZipProxy();

@@ -20,6 +20,8 @@ using unzip.ViewModel;
 using log4net;
 using System;
 using Microsoft.UI.Dispatching;
+using DispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue;
+using DispatcherQueuePriority = Microsoft.UI.Dispatching.DispatcherQueuePriority;
 using System.Text.RegularExpressions;
 using Microsoft.Windows.ApplicationModel.Resources;
 using System.Runtime.InteropServices;
