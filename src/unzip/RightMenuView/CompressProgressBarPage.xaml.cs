@@ -15,6 +15,8 @@ using unzip.userControl;
 using unzip.Utility;
 using unzip.ViewModel;
 using Windows.System;
+using DispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue;
+using CompressArchiveResult = SevenZipRT.CompressArchiveResult;
 
 namespace unzip.RightMenuView
 {

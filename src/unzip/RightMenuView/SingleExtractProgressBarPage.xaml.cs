@@ -17,6 +17,7 @@ using log4net;
 using SevenZipRT;
 using Windows.UI.WindowManagement;
 using WinRT;
+using DispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue;
 
 namespace unzip.RightMenuView
 {
@@ -172,7 +173,7 @@ namespace unzip.RightMenuView
                             TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.Extract.NeedPassword", param);
                             // The same task list is passed on, so the password page can retry this
                             // archive.
-                            var navArgs = new NavigateArgsForSimpleWindow(archiveTasks, skippedTasks, outputFolder, curWindow);
+                            var navArgs = new NavigateArgsForSimpleWindow(archiveTasks, skippedTasks, outputFolder, curWindow, 0);
                             // Task.Run only posts the navigation; the await finishes once it is
                             // queued, not once navigation completes.
                             await Task.Run(() =>
@@ -197,7 +198,7 @@ namespace unzip.RightMenuView
                             // result.
                             CommConfigHelper.SetUncompressResult(true);
                             var isCleaneroneInstalled = await PromoteUtility.isCleanerOneInstalled();
-                            var navArgs = new NavigateArgsForSimpleWindow(archiveTasks, skippedTasks, outputFolder, curWindow);
+                            var navArgs = new NavigateArgsForSimpleWindow(archiveTasks, skippedTasks, outputFolder, curWindow, 0);
                             await Task.Run(() =>
                             {
                                 dispatcherQueue.TryEnqueue(async () =>

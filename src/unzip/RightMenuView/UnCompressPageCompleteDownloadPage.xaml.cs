@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
-using unzip.Extraction;
 using unzip.Model;
 using unzip.Utility;
 using log4net;
