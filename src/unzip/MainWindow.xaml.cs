@@ -1,8 +1,10 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media.Imaging;
 using System;
 using System.Linq;
 using unarchiverOne.Service;
+using unarchiverOne.View.helper;
 using unarchiverOne.ViewModel;
 using unzip.Common;
 using unzip.Utility;
@@ -25,6 +27,23 @@ namespace unzip
             this.InitializeComponent();
             Title = ThisPackage.Instance.DisplayName;
             navAbout.Content = ResMgr.T("ABOUT_TITLE");
+            navToolbox.Content = ResMgr.T("TOOLBOX_TITLE");
+            ViewModel.PropertyChanged += (sender, e) => toolboxIcon.Source = new SvgImageSource(new Uri(ViewModel.ToolBoxIconUri));
+            UpdateToolBoxIcon(false);
+#if DEBUG
+            navigationView.FooterMenuItems.Add(new NavigationViewItem { Content = "Test", Tag = "Test", Icon = new SymbolIcon(Symbol.Repair) });
+#endif
+        }
+
+        /// <summary>
+        /// The toolbox icon is the red one until the toolbox is first opened, then the normal or
+        /// the selected one.
+        /// </summary>
+        private void UpdateToolBoxIcon(bool selected)
+        {
+            string image = CommConfigHelper.GetCfgKeyValue(CommonDef.ToolBoxFirstTime, true) ? ResourceConstant.ImgToolBoxRed
+                : selected ? ResourceConstant.ImgToolBoxSel : ResourceConstant.ImgToolBoxNormal;
+            ViewModel.ToolBoxIconUri = ResourceConstant.ImgUri(image);
         }
 
         /// <summary>
@@ -38,12 +57,21 @@ namespace unzip
 
         private async void NavigationView_ItemInvoked(NavigationView sender, NavigationViewItemInvokedEventArgs args)
         {
-            switch ((string)args.InvokedItemContainer?.Tag)
+            string tag = (string)args.InvokedItemContainer?.Tag;
+            switch (tag)
             {
+                case "Toolbox":
+                    CommConfigHelper.SetCfgKeyValue_Force(CommonDef.ToolBoxFirstTime, false);
+                    contentFrame.Navigate(typeof(ToolBoxPage));
+                    break;
+                case "Test":
+                    contentFrame.Navigate(typeof(TestDialog));
+                    break;
                 case "About":
                     await new AboutDialog { XamlRoot = Content.XamlRoot }.ShowAsync();
                     break;
             }
+            UpdateToolBoxIcon(tag == "Toolbox");
         }
     }
 }

@@ -20,7 +20,7 @@ namespace unzip.Utility
         /// Package family name prefixes of the promoted app and the promoted security app. These
         /// are neutral placeholders: the real package ids are not known here.
         /// </summary>
-        private const string PromotedAppFamilyPrefix = "ExamplePublisher.PromotedApp";
+        public const string PromotedAppFamilyPrefix = "ExamplePublisher.PromotedApp";
         private const string PromotedSecurityAppFamilyPrefix = "ExamplePublisher.PromotedSecurityApp";
 
         /// <summary>
