@@ -1,11 +1,13 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using unarchiverOne.Service;
 using unarchiverOne.ViewModel;
 using unzip.Common;
 using unzip.Utility;
+using Windows.Storage;
 
 namespace unzip
 {
@@ -25,6 +27,18 @@ namespace unzip
             this.InitializeComponent();
             Title = ThisPackage.Instance.DisplayName;
             navAbout.Content = ResMgr.T("ABOUT_TITLE");
+            navExtract.Content = ResMgr.T("NAV_EXTRACT");
+            SelectNavigationItem("Extract");
+            contentFrame.Navigate(typeof(UnCompressPage));
+        }
+
+        /// <summary>
+        /// Shows the extract page with these archives added to it.
+        /// </summary>
+        public void OpenArchives(List<StorageFile> files)
+        {
+            SelectNavigationItem("Extract");
+            contentFrame.Navigate(typeof(UnCompressPage), files);
         }
 
         /// <summary>
@@ -40,6 +54,12 @@ namespace unzip
         {
             switch ((string)args.InvokedItemContainer?.Tag)
             {
+                case "Extract":
+                    if (contentFrame.CurrentSourcePageType != typeof(UnCompressPage))
+                    {
+                        contentFrame.Navigate(typeof(UnCompressPage));
+                    }
+                    break;
                 case "About":
                     await new AboutDialog { XamlRoot = Content.XamlRoot }.ShowAsync();
                     break;

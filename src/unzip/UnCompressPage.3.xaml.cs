@@ -9,33 +9,27 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using unzip.DO;
-using unzip.Pages.Common;
-using unzip.Pages.Constant;
 using unzip.Utility;
 using Windows.Storage;
 using unzip.Common;
 using log4net;
 using SevenZipRT;
-using SevenZipRT.FormatHandlers.ZIP;
 using unzip.ViewModel;
 using Windows.Storage.Pickers;
 using WinRT.Interop;
-using unzip.BasePage;
 using System.Runtime.Versioning;
 using Windows.System;
 using Windows.Foundation;
-using unzip.WindowsService;
 using Microsoft.UI.Dispatching;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Data;
-using unzip.Pages.Common.VolumeSelector;
 
 namespace unzip
 {
 	public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
 	{
-		private async void btnExtractAll_Click(Microsoft.UI.Xaml.Input.PointerRoutedEventArgs e)
+		private async void btnExtractAll_Click(object sender, RoutedEventArgs e)
 		{
 			TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.ExtractBtn.Click");
 			log.Info("btnExtractAll_Click.Start");
@@ -129,7 +123,7 @@ namespace unzip
 					// result is kept for it.
 					if (item.ExtractResult != SevenZipRT.ExtractArchiveResult.Cancel)
 					{
-						result = await item.ExtractArchiveAsync(outputFolder.Path);
+						result = await item.ExtractArchiveAsync(outputFolder.Path, false);
 						item.ExtractResult = result;
 					}
 					// Any result other than Success, including Cancel, flags the progress bar as
@@ -212,7 +206,7 @@ namespace unzip
 					}
 					else
 					{
-						isNeedShowRate = await UIUtility.NotifyExtractSuccess();
+						isNeedShowRate = await UIUtility.NotifyExtractSuccess(true);
 					}
 					
 					if (isNeedShowRate)

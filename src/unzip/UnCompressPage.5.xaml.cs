@@ -38,6 +38,7 @@ using WinRT;
 using Windows.UI;
 using Windows.UI.ViewManagement;
 using Newtonsoft.Json;
+using Path = System.IO.Path;
 
 namespace unzip
 {
@@ -210,7 +211,7 @@ namespace unzip
                 // indices and CustomConfigInfo are not used. Any other node extracts only the
                 // selected indices relative to folderPath.
                 if (info.RootFullPath == info.FullPath) {
-                    result = await currentArchiveTask.ExtractArchiveAsync (folder.Path);
+                    result = await currentArchiveTask.ExtractArchiveAsync (folder.Path, false);
                 }
                 else {
                     result = await currentArchiveTask.ExtractFilesFromArchiveAsync (indices, folderPath, folder, customConfigInfo);
@@ -239,7 +240,7 @@ namespace unzip
                     }
                     else
                     {
-                        isSuccess = await UIUtility.NotifyExtractSuccess();//解压成功提醒文件
+                        isSuccess = await UIUtility.NotifyExtractSuccess(true);//解压成功提醒文件
                     }
                     #region 打开解压目录
 

@@ -16,6 +16,7 @@ using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
 using Windows.Storage.Pickers;
 using WinRT;
+using ExtractArchiveResult = SevenZipRT.ExtractArchiveResult;
 
 namespace unzip
 {

@@ -1,19 +1,382 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Windows.Storage;
+using Windows.Storage.FileProperties;
+using Microsoft.UI.Dispatching;
+using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Media.Imaging;
+using Microsoft.UI.Xaml.Navigation;
+using log4net;
 using SevenZipRT;
+using unzip.Common;
 using unzip.DO;
 using unzip.Intermediate;
+using unzip.Model;
 using unzip.Utility;
-using PasswordDialogResult = unzip.MyTools.Utils.PasswordDialogResult;
+using PasswordDialogResult = unzip.PasswordDialogResult;
+using OpenArchiveResult = SevenZipRT.OpenArchiveResult;
+using ExtractArchiveResult = SevenZipRT.ExtractArchiveResult;
 
 namespace unzip;
 
+/// <summary>
+/// The extract page: the archives added to it are listed as a tree whose folders are filled when
+/// they expand; they can be extracted whole, safely (with a scan), per item, or dragged out.
+/// </summary>
+[System.Runtime.Versioning.SupportedOSPlatform("windows10.0.18362.0")]
 public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
 {
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    private static readonly ILog log = LogManager.GetLogger(typeof(UnCompressPage));
+
+    /// <summary>
+    /// A volume .001 to .009, whose first volume is .001.
+    /// </summary>
+    private static readonly Regex numberedVolume = new Regex(@"^(.*\.)00[1-9]$");
+
+    /// <summary>
+    /// A volume name.partN or name.partN.ext, whose first volume has N = 1 (zero-padded alike).
+    /// </summary>
+    private static readonly Regex partVolume = new Regex(@"^(.*\.part)(\d+)(\.[^.\\/]+)?$", RegexOptions.IgnoreCase);
+
+    private DispatcherQueue dispatcherQueue;
+
+    /// <summary>
+    /// The archive files added to the page, in the order of their root nodes.
+    /// </summary>
+    private List<StorageFile> curStorageFileList = new List<StorageFile>();
+
+    /// <summary>
+    /// The archives opened so far (on expand, extract or drag); a root node is opened lazily.
+    /// </summary>
+    private List<ArchiveTask> archiveTasks = new List<ArchiveTask>();
+
+    private bool isDialogLoading;
+    private bool isBusy;
+
+    private readonly Dictionary<string, ImageSource> fileIcons = new Dictionary<string, ImageSource>();
+    private ImageSource folderIcon;
+
+    /// <summary>
+    /// The tree's items: one root node per added archive.
+    /// </summary>
+    public ObservableCollection<ArchiveTreeViewItem> DataSource { get; } = new ObservableCollection<ArchiveTreeViewItem>();
+
+    [DllImport("user32.dll")]
+    private static extern IntPtr GetActiveWindow();
+
+    public UnCompressPage()
+    {
+        this.InitializeComponent();
+        // One instance keeps its archives while the user visits other pages.
+        NavigationCacheMode = NavigationCacheMode.Required;
+        dispatcherQueue = DispatcherQueue;
+        UIUtility.CurDispatcherQueue = dispatcherQueue;
+        menuItemOpen.Text = ResMgr.T("UNCOMPRESS_MENU_OPEN");
+        menuItemExtract.Text = ResMgr.T("UNCOMPRESS_MENU_EXTRACT");
+        ReferashPanelBtnState();
+    }
+
+    /// <summary>
+    /// The parameter may be a NavigateExtractArgsForDrop or a List&lt;StorageFile&gt;: those
+    /// archives are added to the page.
+    /// </summary>
+    protected override async void OnNavigatedTo(NavigationEventArgs e)
+    {
+        base.OnNavigatedTo(e);
+        var files = e.Parameter as List<StorageFile> ?? (e.Parameter as NavigateExtractArgsForDrop)?.Storages.OfType<StorageFile>().ToList();
+        if (files != null && files.Count > 0)
+        {
+            await RefreshAddedFiles(files);
+        }
+    }
+
+    private async void Page_DragEnter(object sender, DragEventArgs e)
+    {
+        await DragDropHelper.ProcessUncompressDragEnter(e);
+    }
+
+    private async void Page_Drop(object sender, DragEventArgs e)
+    {
+        var files = await DragDropHelper.ProcessUncompressDrop(e);
+        if (files != null && files.Count > 0)
+        {
+            await RefreshAddedFiles(files);
+        }
+    }
+
+    /// <summary>
+    /// Opens the archive (a volume of a split archive from its first volume) and builds its
+    /// folder tree; null when it was cancelled or could not be opened.
+    /// </summary>
+    private async Task<ArchiveTask> InitArchiveInfoAsync(StorageFile storageFile)
+    {
+        var archiveTask = await OpenArchiveTask(storageFile);
+        archiveTask?.LoadArchiveInfo();
+        return archiveTask;
+    }
+
+    private Task<OpenArchiveResult> OpenArchive(Archive archive, StorageFile file)
+    {
+        return archive.OpenAsync(file.Path);
+    }
+
+    private Task<OpenArchiveResult> ReOpenArchive(Archive archive, StorageFile file)
+    {
+        return archive.ReOpenAsync(file.Path);
+    }
+
+    private Task<OpenArchiveResult> OpenArchiveWithPassword(Archive archive, StorageFile file, string password)
+    {
+        return archive.OpenWithPasswordAsync(file.Path, password);
+    }
+
+    /// <summary>
+    /// True for a volume of a split archive: name.001 to name.009, or name.partN[.ext].
+    /// </summary>
+    internal static bool IsSplitType(string path)
+    {
+        return numberedVolume.IsMatch(path) || partVolume.IsMatch(path);
+    }
+
+    /// <summary>
+    /// The path of the first volume of the split archive path belongs to (name.001,
+    /// name.part1[.ext]); any other path comes back unchanged.
+    /// </summary>
+    internal static string HandleSplitArchivePath(string path)
+    {
+        var match = partVolume.Match(path);
+        if (match.Success)
+        {
+            return match.Groups[1].Value + "1".PadLeft(match.Groups[2].Value.Length, '0') + match.Groups[3].Value;
+        }
+        return numberedVolume.Replace(path, "${1}001");
+    }
+
+    /// <summary>
+    /// The shell's icon for a file of that name, read from an empty file of the same extension in
+    /// the temporary folder; one per extension, null when the shell gives none.
+    /// </summary>
+    private async Task<ImageSource> GetFileIcon(string name)
+    {
+        var extension = Path.GetExtension(name).ToLowerInvariant();
+        if (!fileIcons.TryGetValue(extension, out var icon))
+        {
+            try
+            {
+                var tempFolder = await ThisPackage.Instance.TemporaryFolder;
+                var iconFile = await tempFolder.CreateFileAsync("icon" + extension, CreationCollisionOption.OpenIfExists);
+                icon = await ToImageSourceAsync(await iconFile.GetThumbnailAsync(ThumbnailMode.SingleItem, 32));
+            }
+            catch (Exception ex)
+            {
+                log.Debug("GetFileIcon failed:" + ex.Message);
+            }
+            fileIcons[extension] = icon;
+        }
+        return icon;
+    }
+
+    /// <summary>
+    /// The shell's folder icon, read once from the temporary folder.
+    /// </summary>
+    private async Task<ImageSource> GetFolderIcon()
+    {
+        if (folderIcon == null)
+        {
+            try
+            {
+                var tempFolder = await ThisPackage.Instance.TemporaryFolder;
+                folderIcon = await ToImageSourceAsync(await tempFolder.GetThumbnailAsync(ThumbnailMode.SingleItem, 32));
+            }
+            catch (Exception ex)
+            {
+                log.Debug("GetFolderIcon failed:" + ex.Message);
+            }
+        }
+        return folderIcon;
+    }
+
+    private static async Task<ImageSource> ToImageSourceAsync(StorageItemThumbnail thumbnail)
+    {
+        if (thumbnail == null)
+        {
+            return null;
+        }
+        var bitmap = new BitmapImage();
+        await bitmap.SetSourceAsync(thumbnail);
+        return bitmap;
+    }
+
+    /// <summary>
+    /// Fills node's children afresh from folderDo, the root folder of node's archive.
+    /// </summary>
+    private async Task<ArchiveTreeViewItem> GetChildNodeFromFolderDo(ArchiveTreeViewItem node, ArchiveFolderDo folderDo)
+    {
+        node.Children.Clear();
+        return await CreateChildNodesAsync(node, folderDo);
+    }
+
+    /// <summary>
+    /// Adds the archives not listed yet (a split archive once, whichever volume) with one root
+    /// node each.
+    /// </summary>
+    private async Task RefreshAddedFiles(List<StorageFile> files)
+    {
+        foreach (var file in files)
+        {
+            if (curStorageFileList.Exists(item => HandleSplitArchivePath(item.Path) == HandleSplitArchivePath(file.Path)))
+            {
+                continue;
+            }
+            curStorageFileList.Add(file);
+            DataSource.Add(await CreateArchiveTreeViewItemAsync(new ArchiveFolderDo { Name = file.Name, FullPath = file.Path }));
+        }
+        ReferashPanelBtnState();
+    }
+
+    /// <summary>
+    /// Fills a folder's children the first time it expands; an archive root is opened first.
+    /// </summary>
+    private async void gridview_item_uc_fileinfo_Expanding(TreeView sender, TreeViewExpandingEventArgs args)
+    {
+        if (args.Item is not ArchiveTreeViewItem item || item.Children.Count > 0)
+        {
+            return;
+        }
+        try
+        {
+            DisableAllComponents();
+            var archiveTask = archiveTasks.Find(task => task.RootFolder.FullPath == item.RootFullPath);
+            if (archiveTask == null)
+            {
+                var file = curStorageFileList.Find(storageFile => storageFile.Path == item.RootFullPath);
+                archiveTask = file == null ? null : await InitArchiveInfoAsync(file);
+                if (archiveTask == null)
+                {
+                    item.IsExpanded = false;
+                    return;
+                }
+                archiveTasks.Add(archiveTask);
+            }
+            await GetChildNodeFromFolderDo(item, archiveTask.RootFolder);
+        }
+        catch (Exception ex)
+        {
+            log.Error("Expanding failed:" + ex.Message);
+        }
+        finally
+        {
+            EnableAllComponents();
+        }
+    }
+
+    /// <summary>
+    /// Opens the file the menu was opened on with its default app, from a copy in the temporary
+    /// folder.
+    /// </summary>
+    private async void MenuFlyoutItemOpen_Click(object sender, RoutedEventArgs e)
+    {
+        TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.Flyout.Open");
+        var info = gridview_item_uc_fileinfo.ItemFromContainer(flyout_menu_uc.Target) as ArchiveTreeViewItem;
+        var archiveTask = info == null ? null : archiveTasks.Find(task => task.RootFolder.FullPath == info.RootFullPath);
+        var result = Frwk.PreviewHelperResult.Failed;
+        if (archiveTask != null && info.Type == ArchiveTreeViewItem.TreeViewItemType.File)
+        {
+            result = await Frwk.PreviewHelper.PreviewAsync(archiveTask.Archive, archiveTask.RootFolder.FullPath, info);
+        }
+        if (result != Frwk.PreviewHelperResult.Success)
+        {
+            await UIUtility.NotifyCommFail(result == Frwk.PreviewHelperResult.WrongPassword ? "INVALID_PASSWORD" : "PREVIEW_FAILED");
+        }
+    }
+
+    private void DisableAllComponents()
+    {
+        isBusy = true;
+        ReferashPanelBtnState();
+    }
+
+    private void EnableAllComponents()
+    {
+        isBusy = false;
+        ReferashPanelBtnState();
+    }
+
+    /// <summary>
+    /// Nothing can be used while the page is busy; extracting needs at least one archive.
+    /// </summary>
+    private void ReferashPanelBtnState()
+    {
+        btnAddZipFile.IsEnabled = !isBusy;
+        btnExtractAll.IsEnabled = btnSecureExtract.IsEnabled = !isBusy && curStorageFileList.Count > 0;
+        gridview_item_uc_fileinfo.IsEnabled = !isBusy;
+    }
+
+    /// <summary>
+    /// The drag-out, called by FileSystemWatchUtility once the drop's marker file appeared in
+    /// targetFolder: whole archives are extracted into targetFolder, entries into a new temporary
+    /// folder and then moved there (renamed when the name is taken). Runs on the page's thread,
+    /// so that password and progress dialogs can show.
+    /// </summary>
+    internal Task ExtractMultipleToTempFolderAsync(Dictionary<ArchiveTreeViewItem, ArchiveTask> wholeArchives, StorageFolder targetFolder, Dictionary<ArchiveTreeViewItem, ArchiveTask> entries)
+    {
+        var done = new TaskCompletionSource();
+        dispatcherQueue.TryEnqueue(async () =>
+        {
+            try
+            {
+                DisableAllComponents();
+                foreach (var archiveTask in wholeArchives.Values.Distinct())
+                {
+                    await archiveTask.ExtractArchiveAsync(targetFolder.Path, true);
+                }
+                var tempFolder = await (await ThisPackage.Instance.TemporaryFolder).CreateFolderAsync(Guid.NewGuid().ToString("N"));
+                foreach (var entry in entries)
+                {
+                    if (await Extract(entry.Value, entry.Key, tempFolder) == ExtractArchiveResult.Success)
+                    {
+                        var source = Path.Combine(tempFolder.Path, Path.TrimEndingDirectorySeparator(entry.Key.FullPath));
+                        var target = Path.Combine(targetFolder.Path, Path.GetFileName(source));
+                        for (int i = 2; File.Exists(target) || Directory.Exists(target); i++)
+                        {
+                            target = Path.Combine(targetFolder.Path, $"{Path.GetFileNameWithoutExtension(source)} ({i}){Path.GetExtension(source)}");
+                        }
+                        if (Directory.Exists(source))
+                        {
+                            Microsoft.VisualBasic.FileIO.FileSystem.MoveDirectory(source, target);
+                        }
+                        else
+                        {
+                            Microsoft.VisualBasic.FileIO.FileSystem.MoveFile(source, target);
+                        }
+                    }
+                }
+                await tempFolder.DeleteAsync();
+            }
+            catch (Exception ex)
+            {
+                log.Error("ExtractMultipleToTempFolderAsync failed:" + ex.Message);
+            }
+            finally
+            {
+                EnableAllComponents();
+                done.SetResult();
+            }
+        });
+        return done.Task;
+    }
+
     private async Task<ArchiveTask> OpenArchiveTask(StorageFile storageFile)
     {
         var archiveFile = storageFile;

@@ -20,14 +20,12 @@ using unzip.Utility;
 using unzip.ViewModel;
 using System.IO;
 using Windows.UI.ViewManagement;
-using Windows.UI.Xaml.Media;
 using Newtonsoft.Json;
 
 using Windows.System;
 using unzip.ATSE;
 using System.Diagnostics;
 using unzip.Common;
-using unzip.CustomListView;
 
 namespace unzip
 {

@@ -46,6 +46,8 @@ namespace unzip.DO
         {
             try
             {
+                // Built afresh, so a second call does not list every file twice.
+                RootFolder.Clear();
                 bool thereIsPathProp;
                 // ThereIsPathProp is only updated when the query succeeds; otherwise it keeps its
                 // previous value.

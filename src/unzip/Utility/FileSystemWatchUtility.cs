@@ -7,6 +7,7 @@ using Microsoft.Windows.AppNotifications.Builder;
 using unzip.Common;
 using unzip.Model;
 using unzip.DO;
+using FileAttributes = System.IO.FileAttributes;
 
 namespace unzip.Utility;
 /// <summary>
