@@ -2,12 +2,14 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using unarchiverOne.Service;
 using unarchiverOne.View.helper;
 using unarchiverOne.ViewModel;
 using unzip.Common;
 using unzip.Utility;
+using Windows.Storage;
 
 namespace unzip
 {
@@ -33,6 +35,18 @@ namespace unzip
 #if DEBUG
             navigationView.FooterMenuItems.Add(new NavigationViewItem { Content = "Test", Tag = "Test", Icon = new SymbolIcon(Symbol.Repair) });
 #endif
+            navExtract.Content = ResMgr.T("NAV_EXTRACT");
+            SelectNavigationItem("Extract");
+            contentFrame.Navigate(typeof(UnCompressPage));
+        }
+
+        /// <summary>
+        /// Shows the extract page with these archives added to it.
+        /// </summary>
+        public void OpenArchives(List<StorageFile> files)
+        {
+            SelectNavigationItem("Extract");
+            contentFrame.Navigate(typeof(UnCompressPage), files);
         }
 
         /// <summary>
@@ -60,6 +74,12 @@ namespace unzip
             string tag = (string)args.InvokedItemContainer?.Tag;
             switch (tag)
             {
+                case "Extract":
+                    if (contentFrame.CurrentSourcePageType != typeof(UnCompressPage))
+                    {
+                        contentFrame.Navigate(typeof(UnCompressPage));
+                    }
+                    break;
                 case "Toolbox":
                     CommConfigHelper.SetCfgKeyValue_Force(CommonDef.ToolBoxFirstTime, false);
                     contentFrame.Navigate(typeof(ToolBoxPage));
