@@ -29,6 +29,8 @@ namespace unzip
             this.InitializeComponent();
             Title = ThisPackage.Instance.DisplayName;
             navAbout.Content = ResMgr.T("ABOUT_TITLE");
+            navFeedback.Content = ResMgr.T("FEEDBACK_TITLE");
+            navSettings.Content = ResMgr.T("unzip.View.helper.SettingsDialog.Title");
             navToolbox.Content = ResMgr.T("TOOLBOX_TITLE");
             ViewModel.PropertyChanged += (sender, e) => toolboxIcon.Source = new SvgImageSource(new Uri(ViewModel.ToolBoxIconUri));
             UpdateToolBoxIcon(false);
@@ -87,8 +89,14 @@ namespace unzip
                 case "Test":
                     contentFrame.Navigate(typeof(TestDialog));
                     break;
+                case "Feedback":
+                    await UIUtility.NotifyFeedbackDialog();
+                    break;
+                case "Settings":
+                    await UIUtility.NotifySettingsDialog();
+                    break;
                 case "About":
-                    await new AboutDialog { XamlRoot = Content.XamlRoot }.ShowAsync();
+                    await UIUtility.NotifyAboutDialog();
                     break;
             }
             UpdateToolBoxIcon(tag == "Toolbox");
