@@ -3,7 +3,7 @@ using unzip.Utility;
 namespace unzip
 {
     /// <summary>
-    /// Texts the extraction progress dialogs bind to with x:Bind functions.
+    /// Values the extraction progress dialogs and controls bind to with x:Bind functions.
     /// </summary>
     public static class ProgressBarFormat
     {
@@ -14,6 +14,14 @@ namespace unzip
         public static string FileName(string path)
         {
             return string.IsNullOrEmpty(path) ? string.Empty : UIUtility.FormatProgressBarFileInfo(path, 20, 25);
+        }
+
+        /// <summary>
+        /// A ProgressBar's value: x:Bind does not turn the int Progress into a double on its own.
+        /// </summary>
+        public static double Value(int progress)
+        {
+            return progress;
         }
 
         public static string Percent(int progress)
