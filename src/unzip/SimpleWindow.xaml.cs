@@ -38,7 +38,8 @@ namespace unzip
         /// <summary>
         /// Extracts each archive into a folder named after it inside outputFolder, in the simple
         /// window: the progress page for one archive or several, which then runs the password,
-        /// completion and failure pages. An archive given twice is extracted once.
+        /// completion and failure pages. An archive given twice (or two volumes of one split
+        /// archive) is extracted once.
         /// </summary>
         public static async Task StartExtractAsync(IReadOnlyList<StorageFile> archives, StorageFolder outputFolder)
         {
@@ -46,19 +47,26 @@ namespace unzip
             var allTasks = new List<ArchiveTask>();
             foreach (var file in archives)
             {
-                // A path given again shares the opened archive; it goes to the skipped list below.
-                ArchiveTask opened = allTasks.Find(item => item.ArchivePath == file.Path);
+                // As the extract page does, a volume of a split archive opens its first volume.
+                string archivePath = UnCompressPage.HandleSplitArchivePath(file.Path);
+                if (!await FileUtility.FileExistAsync(archivePath))
+                {
+                    archivePath = file.Path;
+                }
+
+                // An archive given again shares the opened one; it goes to the skipped list below.
+                ArchiveTask opened = allTasks.Find(item => item.ArchivePath == archivePath);
+                var archive = opened?.Archive ?? new Archive();
+                var task = new ArchiveTask(archive, file.Path) { ArchivePath = archivePath, IsArchiveSplitType = UnCompressPage.IsSplitType(file.Path) };
                 if (opened != null)
                 {
-                    allTasks.Add(new ArchiveTask(opened.Archive, file.Path) { ArchivePath = file.Path });
+                    allTasks.Add(task);
                     continue;
                 }
 
-                var archive = new Archive();
-                var task = new ArchiveTask(archive, file.Path) { ArchivePath = file.Path };
                 // The pages ask for the password of an archive that needs one and list one that
                 // cannot be opened as failed.
-                SevenZipRT.OpenArchiveResult openResult = await archive.OpenAsync(file.Path);
+                SevenZipRT.OpenArchiveResult openResult = await archive.OpenAsync(archivePath);
                 if (openResult == SevenZipRT.OpenArchiveResult.NeedPassword)
                 {
                     task.ExtractResult = SevenZipRT.ExtractArchiveResult.OpenArchiveNeedPassword;
