@@ -3,12 +3,16 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using unarchiverOne.Service;
 using unarchiverOne.View.helper;
 using unarchiverOne.ViewModel;
 using unzip.Common;
+using unzip.Model;
+using unzip.Service;
 using unzip.Utility;
+using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
 
 namespace unzip
@@ -38,6 +42,7 @@ namespace unzip
             navigationView.FooterMenuItems.Add(new NavigationViewItem { Content = "Test", Tag = "Test", Icon = new SymbolIcon(Symbol.Repair) });
 #endif
             navExtract.Content = ResMgr.T("NAV_EXTRACT");
+            navCompress.Content = ResMgr.T("unzip.View.helper.CompressFlyout.CompressButtonText");
             SelectNavigationItem("Extract");
             contentFrame.Navigate(typeof(UnCompressPage));
         }
@@ -82,6 +87,9 @@ namespace unzip
                         contentFrame.Navigate(typeof(UnCompressPage));
                     }
                     break;
+                case "Compress":
+                    contentFrame.Navigate(typeof(CompressPage));
+                    break;
                 case "Toolbox":
                     CommConfigHelper.SetCfgKeyValue_Force(CommonDef.ToolBoxFirstTime, false);
                     contentFrame.Navigate(typeof(ToolBoxPage));
@@ -100,6 +108,45 @@ namespace unzip
                     break;
             }
             UpdateToolBoxIcon(tag == "Toolbox");
+        }
+
+        private void NavigationView_DragEnter(object sender, DragEventArgs e)
+        {
+            e.AcceptedOperation = e.DataView.Contains(StandardDataFormats.StorageItems) ? DataPackageOperation.Copy : DataPackageOperation.None;
+        }
+
+        /// <summary>
+        /// Shows the dropped items on the extract page when every one is an archive the app reads,
+        /// otherwise on the compress page, and selects that page's navigation item.
+        /// </summary>
+        private async void NavigationView_Drop(object sender, DragEventArgs e)
+        {
+            var storages = await DragDropHelper.ProcessCompressDrop(e);
+            if (storages == null || storages.Count == 0)
+            {
+                return;
+            }
+            InitDropResult result = InitDrop(storages);
+            if (result.PageType == PageEnum.UncompressPage)
+            {
+                contentFrame.Navigate(typeof(UnCompressPage), new NavigateExtractArgsForDrop(result.Storages.OfType<IStorageFile>().ToList(), contentFrame));
+                SelectNavigationItem("Extract");
+            }
+            else
+            {
+                contentFrame.Navigate(typeof(CompressPage), new NavigateArgsForDrop(result.Storages, this));
+                SelectNavigationItem("Compress");
+            }
+        }
+
+        private static InitDropResult InitDrop(IReadOnlyList<IStorageItem> storages)
+        {
+            bool allArchives = storages.All(item => item is IStorageFile && FormatHelper.IsUncompressSupportFormat(Path.GetExtension(item.Path)));
+            return new InitDropResult
+            {
+                Storages = storages,
+                PageType = allArchives ? PageEnum.UncompressPage : PageEnum.CompressPage
+            };
         }
     }
 }
