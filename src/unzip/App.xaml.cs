@@ -1,7 +1,6 @@
 using log4net;
 using log4net.Appender;
 using log4net.Layout;
-using log4net.Repository.Hierarchy;
 using Microsoft.UI.Xaml;
 using System;
 using System.Collections.Generic;
