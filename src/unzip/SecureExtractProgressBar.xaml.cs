@@ -6,8 +6,9 @@ using unzip.ViewModel;
 namespace unzip
 {
     /// <summary>
-    /// Progress of a safe extraction (extract, then scan for threats): the archive's name, the
-    /// file being written, the percentage and a cancel button.
+    /// Progress of a safe extraction (extract, then scan for threats), in the single-archive
+    /// progress control: the archive's name, the file being written, the percentage and a cancel
+    /// button.
     /// </summary>
     [System.Runtime.Versioning.SupportedOSPlatform("windows10.0.18362.0")]
     public sealed partial class SecureExtractProgressBar : ContentDialog
@@ -18,24 +19,27 @@ namespace unzip
         public ProgressInfoViewModel progressBarVM { get; set; }
 
         /// <summary>
-        /// The archive shown; set before the dialog is shown.
+        /// The archive shown.
         /// </summary>
-        public ArchiveProgressInfo progressInfo { get; set; }
+        public ArchiveProgressInfo progressInfo
+        {
+            get { return progressControl.progressBarVM; }
+            set { progressControl.progressBarVM = value; }
+        }
 
         /// <summary>
         /// Raised by the cancel button; the dialog stays open until the extraction ends.
         /// </summary>
-        public event RoutedEventHandler OnSigleExtractPbClick;
+        public event RoutedEventHandler OnSigleExtractPbClick
+        {
+            add { progressControl.OnSigleExtractPbClick += value; }
+            remove { progressControl.OnSigleExtractPbClick -= value; }
+        }
 
         public SecureExtractProgressBar()
         {
             this.InitializeComponent();
-            Title = ResMgr.T("SECURE_EXTRACT_PROGRESSBAR_TIPS");
-        }
-
-        private void BtnCancel_Click(object sender, RoutedEventArgs e)
-        {
-            OnSigleExtractPbClick?.Invoke(sender, e);
+            progressControl.PbTitle = ResMgr.T("SECURE_EXTRACT_PROGRESSBAR_TIPS");
         }
     }
 }
