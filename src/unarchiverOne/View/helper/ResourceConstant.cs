@@ -94,6 +94,6 @@ namespace unarchiverOne.View.helper
         static public string minimizeBtnImg = "ms-appx:///Assets/img/win11_icon/unpackaged/btn_minimize_white.svg";
 
         // ContentDialog
-        static public int dialogTitleIconSize = 48;
+        static public double dialogTitleIconSize = 48;
     }
 }
