@@ -23,6 +23,7 @@ namespace unzip.Utility
             try
             {
                 dialog.XamlRoot = ((App)Application.Current).mainwindow.Content.XamlRoot;
+                dialog.Style = Application.Current.Resources["DefaultContentDialogStyle"] as Style;
                 await dialog.ShowAsync();
             }
             finally
