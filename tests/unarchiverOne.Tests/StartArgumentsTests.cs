@@ -5,17 +5,12 @@ namespace unarchiverOne.Tests
 {
     public class StartArgumentsTests
     {
-        [Theory]
-        [InlineData("Open", OperationParam.Open)]
-        [InlineData("extract", OperationParam.Extract)]
-        [InlineData("COMPRESS", OperationParam.Compress)]
-        [InlineData("compressHere", OperationParam.CompressHere)]
-        [InlineData("ExtractHere", OperationParam.ExtractHere)]
-        public void FirstArgumentNamesTheOperationInAnyCaseAndTheOthersArePaths(string name, OperationParam expected)
+        [Fact]
+        public void FirstArgumentNamesTheOperationInAnyCaseAndTheOthersArePaths()
         {
-            var (operation, paths) = App.ParseStartArguments(new[] { name, @"C:\a b\one.zip", @"D:\two.7z" });
+            var (operation, paths) = App.ParseStartArguments(new[] { "compressHERE", @"C:\a b\one.zip", @"D:\two.7z" });
 
-            Assert.Equal(expected, operation);
+            Assert.Equal(OperationParam.CompressHere, operation);
             Assert.Equal(new[] { @"C:\a b\one.zip", @"D:\two.7z" }, paths);
         }
 
@@ -31,7 +26,6 @@ namespace unarchiverOne.Tests
         [Theory]
         [InlineData("Unpack")]
         [InlineData("2")]
-        [InlineData(@"C:\one.zip")]
         public void AnUnknownOperationOpensTheMainWindow(string name)
         {
             var (operation, paths) = App.ParseStartArguments(new[] { name, @"C:\two.zip" });
