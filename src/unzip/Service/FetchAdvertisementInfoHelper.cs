@@ -39,6 +39,12 @@ namespace unzip.Service
 
         private static readonly HttpClient HttpClient = new HttpClient();
 
+        /// <summary>
+        /// The ad service's base address: the AdsServiceAddress setting (Assets/AppConfig.xml),
+        /// this machine unless it names the real service.
+        /// </summary>
+        private static string AdsServiceAddress => Common.CommConfigHelper.GetCfgKeyValue("AdsServiceAddress", "http://127.0.0.1/");
+
         private static async Task<HttpResponseMessage> PostAsJsonAsync<T>(Uri uri, T item, int timeout = 5000)
         {
             HttpStringContent httpContent = new HttpStringContent(JsonConvert.SerializeObject(item));
@@ -59,7 +65,7 @@ namespace unzip.Service
 
         public static async Task<HttpResponseMessage> QueryAdsInfo(RequestAdsParas requestParas)
         {
-            Uri uri = new Uri("http://203.0.113.10/getUnzipAdsInfo");
+            Uri uri = new Uri(AdsServiceAddress + "getUnzipAdsInfo");
             try
             {
                 return await PostAsJsonAsync(uri, requestParas, 5000);
@@ -73,7 +79,7 @@ namespace unzip.Service
 
         public static async Task<HttpResponseMessage> QueryIsNeedShowAds()
         {
-            Uri uri = new Uri("http://203.0.113.10/getIsNeedShowAds");
+            Uri uri = new Uri(AdsServiceAddress + "getIsNeedShowAds");
             RequestIsNeedShowAdsParas requestParas = new RequestIsNeedShowAdsParas("unzip");
 
             try
