@@ -103,11 +103,15 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
 
     private async void Page_DragEnter(object sender, DragEventArgs e)
     {
+        // Handled here, as on the compress page, so the main window's own drop routing does not
+        // run as well (it would accept what this page refuses, and route the drop a second time).
+        e.Handled = true;
         await DragDropHelper.ProcessUncompressDragEnter(e);
     }
 
     private async void Page_Drop(object sender, DragEventArgs e)
     {
+        e.Handled = true;
         var files = await DragDropHelper.ProcessUncompressDrop(e);
         if (files != null && files.Count > 0)
         {
