@@ -2,7 +2,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media.Animation;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using unzip.Common;
 using unzip.DO;
@@ -44,7 +43,8 @@ namespace unzip
         public static async Task StartExtractAsync(IReadOnlyList<StorageFile> archives, StorageFolder outputFolder)
         {
             SimpleWindow window = GetOrCreate();
-            var allTasks = new List<ArchiveTask>();
+            var archiveTasks = new List<ArchiveTask>();
+            var skippedTasks = new List<ArchiveTask>();
             foreach (var file in archives)
             {
                 // As the extract page does, a volume of a split archive opens its first volume.
@@ -54,13 +54,14 @@ namespace unzip
                     archivePath = file.Path;
                 }
 
-                // An archive given again shares the opened one; it goes to the skipped list below.
-                ArchiveTask opened = allTasks.Find(item => item.ArchivePath == archivePath);
+                // As the extract page does: an archive given again shares the opened one and is not
+                // extracted again; it takes that one's result at the end.
+                ArchiveTask opened = archiveTasks.Find(item => item.ArchivePath == archivePath);
                 var archive = opened?.Archive ?? new Archive();
                 var task = new ArchiveTask(archive, file.Path) { ArchivePath = archivePath, IsArchiveSplitType = UnCompressPage.IsSplitType(file.Path) };
                 if (opened != null)
                 {
-                    allTasks.Add(task);
+                    skippedTasks.Add(task);
                     continue;
                 }
 
@@ -75,16 +76,8 @@ namespace unzip
                 {
                     task.ExtractResult = SevenZipRT.ExtractArchiveResult.ExtractArchiveFailed;
                 }
-                allTasks.Add(task);
+                archiveTasks.Add(task);
             }
-
-            // As the extract page does: the first task of each path is extracted, the others take
-            // its result at the end.
-            List<ArchiveTask> archiveTasks = allTasks
-                .GroupBy(archiveTask => archiveTask.ArchivePath)
-                .Select(tasks => tasks.First())
-                .ToList();
-            List<ArchiveTask> skippedTasks = allTasks.Except(archiveTasks).ToList();
 
             UIUtility.NotifyClearProgressbarInfo();
             foreach (var task in archiveTasks)
