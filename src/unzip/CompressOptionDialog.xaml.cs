@@ -5,7 +5,6 @@ using Microsoft.UI.Xaml.Controls;
 using unzip.Common;
 using unzip.Utility;
 using Windows.Storage;
-using Windows.Storage.Pickers;
 
 namespace unzip
 {
@@ -79,12 +78,7 @@ namespace unzip
         /// </summary>
         private async void BtnBrowse_Click(object sender, RoutedEventArgs e)
         {
-            var picker = new FolderPicker();
-            picker.FileTypeFilter.Add("*");
-            // An unpackaged app must give the picker its owner window.
-            WinRT.Interop.InitializeWithWindow.Initialize(picker, WinRT.Interop.WindowNative.GetWindowHandle(((App)Application.Current).mainwindow));
-
-            StorageFolder folder = await picker.PickSingleFolderAsync();
+            StorageFolder folder = await UIUtility.ShowSaveDialogAsync(DispatcherQueue);
             if (folder == null)
             {
                 return;
