@@ -158,10 +158,14 @@ namespace unzip
                     return;
                 }
                 string archiveFileName = options.ArchiveName + "." + options.Format;
-                if (System.IO.File.Exists(System.IO.Path.Combine(options.OutputFolder, archiveFileName))
-                    && await UIUtility.NotifyAddFileOveride(true, archiveFileName) != UserChoice.OK)
+                string archivePath = System.IO.Path.Combine(options.OutputFolder, archiveFileName);
+                if (System.IO.File.Exists(archivePath))
                 {
-                    return;
+                    if (await UIUtility.NotifyAddFileOveride(true, archiveFileName) != UserChoice.OK)
+                    {
+                        return;
+                    }
+                    System.IO.File.Delete(archivePath);
                 }
                 await SimpleWindow.StartCompressAsync(items, options.OutputFolder, options.ArchiveName, options);
             }

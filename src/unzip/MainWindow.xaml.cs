@@ -88,7 +88,10 @@ namespace unzip
                     }
                     break;
                 case "Compress":
-                    contentFrame.Navigate(typeof(CompressPage));
+                    if (contentFrame.CurrentSourcePageType != typeof(CompressPage))
+                    {
+                        contentFrame.Navigate(typeof(CompressPage));
+                    }
                     break;
                 case "Toolbox":
                     CommConfigHelper.SetCfgKeyValue_Force(CommonDef.ToolBoxFirstTime, false);
@@ -107,7 +110,10 @@ namespace unzip
                     await UIUtility.NotifyAboutDialog();
                     break;
             }
-            UpdateToolBoxIcon(tag == "Toolbox");
+            if ((args.InvokedItemContainer as NavigationViewItem)?.SelectsOnInvoked == true)
+            {
+                UpdateToolBoxIcon(tag == "Toolbox");
+            }
         }
 
         private void NavigationView_DragEnter(object sender, DragEventArgs e)
