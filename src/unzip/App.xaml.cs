@@ -49,6 +49,9 @@ namespace unzip
         {
             ConfigureLog();
             AppConfig.Start();
+            // Resolved now, so that a drag-out later finds them at once.
+            _ = ThisPackage.Instance.TemporaryFolder;
+            _ = ThisPackage.Instance.LocalCacheFolder;
             // LaunchActivatedEventArgs.Arguments is empty for an unpackaged app.
             var (operation, paths) = ParseStartArguments(Environment.GetCommandLineArgs().Skip(1).ToList());
             if (operation == OperationParam.Open)

@@ -283,10 +283,11 @@ namespace unzip
                             }
                             else
                             {
-                                // For a folder entry the opened folder is expected to be named
-                                // after the node, because IsNeedCreateParentFolder is false and
-                                // the entry's own folder lands directly in the chosen folder.
-                                var showFolder = await folder.GetFolderAsync(info.Name);
+                                // A file entry opens the chosen folder itself. For a folder entry
+                                // the opened folder is expected to be named after the node,
+                                // because IsNeedCreateParentFolder is false and the entry's own
+                                // folder lands directly in the chosen folder.
+                                var showFolder = info.Type == Model.ArchiveTreeViewItem.TreeViewItemType.File ? folder : await folder.GetFolderAsync(info.Name);
                                 if(showFolder!=null)
                                 {
                                     await Launcher.LaunchFolderAsync(showFolder);

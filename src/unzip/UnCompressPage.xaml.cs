@@ -297,7 +297,14 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
         var result = Frwk.PreviewHelperResult.Failed;
         if (archiveTask != null && info.Type == ArchiveTreeViewItem.TreeViewItemType.File)
         {
-            result = await Frwk.PreviewHelper.PreviewAsync(archiveTask.Archive, archiveTask.RootFolder.FullPath, info);
+            try
+            {
+                result = await Frwk.PreviewHelper.PreviewAsync(archiveTask.Archive, archiveTask.RootFolder.FullPath, info);
+            }
+            finally
+            {
+                archiveTask.Archive.startExtract = false;
+            }
         }
         if (result != Frwk.PreviewHelperResult.Success)
         {
@@ -375,6 +382,10 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
             finally
             {
                 EnableAllComponents();
+                foreach (var archiveTask in wholeArchives.Values.Concat(entries.Values))
+                {
+                    archiveTask.Archive.startExtract = false;
+                }
                 done.SetResult();
             }
         });

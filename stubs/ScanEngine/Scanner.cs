@@ -21,30 +21,45 @@ namespace TALTEMEX
         public bool IsCancel { get; set; }
 
         /// <summary>
-        /// Returns the number of threats found in the archive's entries.
+        /// Returns the number of threats found in the archive's entries. An archive or entry that
+        /// cannot be read (damaged, or encrypted without the right password) is skipped and counts
+        /// no threat.
         /// </summary>
         public int ScanArchive(string archivePath, string password)
         {
             int threats = 0;
-            using IArchive archive = ArchiveFactory.OpenArchive(archivePath, new ReaderOptions { Password = string.IsNullOrEmpty(password) ? null : password });
-            foreach (IArchiveEntry entry in archive.Entries)
+            try
             {
-                if (IsCancel)
+                using IArchive archive = ArchiveFactory.OpenArchive(archivePath, new ReaderOptions { Password = string.IsNullOrEmpty(password) ? null : password });
+                foreach (IArchiveEntry entry in archive.Entries)
                 {
-                    break;
-                }
-
-                if (!entry.IsDirectory)
-                {
-                    using Stream stream = entry.OpenEntryStream();
-                    using var reader = new StreamReader(stream, Encoding.Latin1);
-                    if (reader.ReadToEnd().Contains(EicarSignature))
+                    if (IsCancel)
                     {
-                        threats++;
+                        break;
                     }
-                }
 
-                OnScanEvent?.Invoke(this, new ScanEventArgs(ScanEventType.Scanned, entry.Key));
+                    try
+                    {
+                        if (!entry.IsDirectory)
+                        {
+                            using Stream stream = entry.OpenEntryStream();
+                            using var reader = new StreamReader(stream, Encoding.Latin1);
+                            if (reader.ReadToEnd().Contains(EicarSignature))
+                            {
+                                threats++;
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
+
+                    OnScanEvent?.Invoke(this, new ScanEventArgs(ScanEventType.Scanned, entry.Key));
+                }
+            }
+            catch (Exception)
+            {
             }
 
             return threats;

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Windows.Foundation;
+using System.Threading.Tasks;
 using Windows.Storage;
 
 namespace unzip.Common
@@ -23,13 +23,17 @@ namespace unzip.Common
 
         public Architecture Architecture => RuntimeInformation.ProcessArchitecture;
 
-        public IAsyncOperation<StorageFolder> TemporaryFolder => Folder("TempState");
+        private Task<StorageFolder> temporaryFolder, localCacheFolder;
 
-        public IAsyncOperation<StorageFolder> LocalCacheFolder => Folder("LocalCache");
+        // Each folder is resolved once; later awaits complete at once (a drag start must set its
+        // data before it returns).
+        public Task<StorageFolder> TemporaryFolder => temporaryFolder ??= Folder("TempState");
 
-        private static IAsyncOperation<StorageFolder> Folder(string name)
+        public Task<StorageFolder> LocalCacheFolder => localCacheFolder ??= Folder("LocalCache");
+
+        private static Task<StorageFolder> Folder(string name)
         {
-            return StorageFolder.GetFolderFromPathAsync(Directory.CreateDirectory(Path.Combine(DataPath, name)).FullName);
+            return StorageFolder.GetFolderFromPathAsync(Directory.CreateDirectory(Path.Combine(DataPath, name)).FullName).AsTask();
         }
     }
 }

@@ -37,8 +37,7 @@ public class FileSystemWatchUtility
             // null slots.
             try
                 {
-                watchers[i] = new FileSystemWatcher();
-                watchers[i].Path = logicalDrives[i];
+                watchers[i] = new FileSystemWatcher { Path = logicalDrives[i] };
                 }
             catch (Exception e)
                 {
