@@ -42,6 +42,8 @@ namespace unzip
         public CompressPage()
         {
             this.InitializeComponent();
+            // One instance keeps its list while the user visits other pages.
+            NavigationCacheMode = NavigationCacheMode.Required;
             MainWindow = ((App)Application.Current).mainwindow;
             UpdateState();
         }
@@ -123,14 +125,20 @@ namespace unzip
         }
 
         /// <summary>
-        /// Opens a double-tapped file with its default app.
+        /// Opens a double-tapped file with its default app, or a double-tapped folder in the shell.
         /// </summary>
         private async void LvFiles_DoubleTapped(object sender, DoubleTappedRoutedEventArgs e)
         {
-            if ((e.OriginalSource as FrameworkElement)?.DataContext is Info info && !info.IsFolder)
+            if ((e.OriginalSource as FrameworkElement)?.DataContext is Info info)
             {
-                var file = storageItems.OfType<StorageFile>().FirstOrDefault(item => item.Path == info.FullPath);
-                await PreviewHelper.PreviewAsyncForCompressFile(file);
+                var storageItem = storageItems.FirstOrDefault(item => item.Path == info.FullPath);
+                var result = info.IsFolder
+                    ? await PreviewHelper.PreviewAsyncForCompressFolder(storageItem as StorageFolder)
+                    : await PreviewHelper.PreviewAsyncForCompressFile(storageItem as StorageFile);
+                if (result == PreviewHelperResult.Failed)
+                {
+                    await UIUtility.NotifyCommFail("PREVIEW_FAILED");
+                }
             }
         }
 

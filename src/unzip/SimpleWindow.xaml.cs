@@ -98,7 +98,6 @@ namespace unzip
         public static async Task StartCompressAsync(IReadOnlyList<IStorageItem> items, string targetFolder, string archiveName, CompressOptionDialogResult options)
         {
             options ??= new CompressOptionDialogResult();
-            SimpleWindow window = GetOrCreate();
             StorageFolder folder = await StorageFolder.GetFolderFromPathAsync(targetFolder);
             StorageFile targetFile = await folder.CreateFileAsync(archiveName + "." + options.Format, CreationCollisionOption.GenerateUniqueName);
 
@@ -111,6 +110,7 @@ namespace unzip
                     item.Name, item.Path, item.IsOfType(StorageItemTypes.Folder), item as StorageFile, item as StorageFolder));
             }
 
+            SimpleWindow window = GetOrCreate();
             var args = new CompressArgsForSimpleWindow(targetFile, filesInArchive, targetFile.Path, options.Format, options.Level, options.Password);
             window.mainframe.Navigate(typeof(CompressProgressBarPage), args, new SuppressNavigationTransitionInfo());
         }
