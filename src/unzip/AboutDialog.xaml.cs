@@ -38,9 +38,9 @@ namespace unzip
             // counts.
             TelemetryHelper.telemetryClient.TrackEvent("About.3rdPartyAcceptBtn.Click");
 
-            // The relative path resolves against the process's working directory, not the install
-            // folder, and explorer hands the HTML file to its default handler.
-            System.Diagnostics.Process.Start("explorer.exe", ".\\Assets\\Licenses.html");
+            // The file is found beside the executable, whatever the working folder, and explorer
+            // hands it to its default handler.
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + System.IO.Path.Combine(AppContext.BaseDirectory, "Assets", "Licenses.html") + "\"");
         }
 
         private void Hyperlink_License_Click(Hyperlink sender, HyperlinkClickEventArgs args)

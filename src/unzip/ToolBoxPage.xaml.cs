@@ -26,9 +26,10 @@ namespace unzip
         private async void BtnPromotedApp_Click(object sender, RoutedEventArgs e)
         {
             TelemetryHelper.telemetryClient.TrackEvent("ToolBox.PromotedApp.Click");
-            if (await PromoteUtility.isCleanerOneInstalled())
+            string familyName = await PromoteUtility.GetPromotedAppFamilyName();
+            if (familyName != null)
             {
-                AppLauncher.LaunchUWPApp(PromoteUtility.PromotedAppFamilyPrefix);
+                AppLauncher.LaunchUWPApp(familyName);
             }
             else
             {

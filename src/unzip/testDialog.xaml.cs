@@ -361,48 +361,48 @@ namespace unzip
         {
             // The override persists for the app. Resources that are already loaded keep their old
             // language until they are loaded again.
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "zh-CN";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "zh-CN";
         }
 
         private void enUSBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "en-US";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "en-US";
         }
 
         private void deDEBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "de-DE";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "de-DE";
         }
 
         private void frFRBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "fr-FR";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "fr-FR";
         }
 
         private void itITBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "it-IT";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "it-IT";
         }
 
         private void koKOBtn_Click(object sender, RoutedEventArgs e)
         {
             //kr
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "ko-KR";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "ko-KR";
         }
 
         private void nlNLBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "nl-NL";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "nl-NL";
         }
 
         private void esESBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "es-ES";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "es-ES";
         }
 
         private void zhTWBtn_Click(object sender, RoutedEventArgs e)
         {
-            Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "zh-TW";
+            Microsoft.Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = "zh-TW";
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace unzip.Common
 
         public Version Version => Assembly.GetExecutingAssembly().GetName().Version;
 
-        public string DisplayName => Assembly.GetExecutingAssembly().GetCustomAttribute<AssemblyProductAttribute>().Product;
+        public string DisplayName => unarchiverOne.View.helper.ResourceConstant.AppDisplayName;
 
         public Architecture Architecture => RuntimeInformation.ProcessArchitecture;
 

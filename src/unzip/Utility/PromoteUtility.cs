@@ -20,16 +20,25 @@ namespace unzip.Utility
         /// Package family name prefixes of the promoted app and the promoted security app. These
         /// are neutral placeholders: the real package ids are not known here.
         /// </summary>
-        public const string PromotedAppFamilyPrefix = "ExamplePublisher.PromotedApp";
+        private const string PromotedAppFamilyPrefix = "ExamplePublisher.PromotedApp";
         private const string PromotedSecurityAppFamilyPrefix = "ExamplePublisher.PromotedSecurityApp";
 
         /// <summary>
         /// Whether the promoted app is installed for the current user; the package list is read
         /// off the UI thread.
         /// </summary>
-        public static Task<bool> isCleanerOneInstalled()
+        public static async Task<bool> isCleanerOneInstalled()
         {
-            return Task.Run(() => IsInstalled(PromotedAppFamilyPrefix));
+            return await GetPromotedAppFamilyName() != null;
+        }
+
+        /// <summary>
+        /// The family name of the installed promoted app, or null when it is not installed; the
+        /// package list is read off the UI thread.
+        /// </summary>
+        public static Task<string> GetPromotedAppFamilyName()
+        {
+            return Task.Run(() => FindFamilyName(PromotedAppFamilyPrefix));
         }
 
         /// <summary>
@@ -37,7 +46,7 @@ namespace unzip.Utility
         /// </summary>
         public static bool isTMMSInstalled()
         {
-            return IsInstalled(PromotedSecurityAppFamilyPrefix);
+            return FindFamilyName(PromotedSecurityAppFamilyPrefix) != null;
         }
 
         /// <summary>
@@ -51,19 +60,21 @@ namespace unzip.Utility
         }
 
         /// <summary>
-        /// A package list that cannot be read counts as not installed.
+        /// The family name of the first installed package whose family name starts with the prefix,
+        /// or null. A package list that cannot be read counts as not installed.
         /// </summary>
-        private static bool IsInstalled(string familyNamePrefix)
+        private static string FindFamilyName(string familyNamePrefix)
         {
             try
             {
                 return new PackageManager().FindPackagesForUser(string.Empty)
-                    .Any(p => p.Id.FamilyName.StartsWith(familyNamePrefix, StringComparison.OrdinalIgnoreCase));
+                    .Select(p => p.Id.FamilyName)
+                    .FirstOrDefault(name => name.StartsWith(familyNamePrefix, StringComparison.OrdinalIgnoreCase));
             }
             catch (Exception e)
             {
-                log.Debug("PromoteUtility.IsInstalled failed: " + e.Message);
-                return false;
+                log.Debug("PromoteUtility.FindFamilyName failed: " + e.Message);
+                return null;
             }
         }
     }
