@@ -272,7 +272,7 @@ namespace unzip
                         var FileExtsPath = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FileExts\\" + ext;
                         // The key is read through the registry API, but every write goes through
                         // reg.exe in the helpers below.
-                        RegistryKey regKeyFileExt = Registry.CurrentUser.OpenSubKey(FileExtsPath, true);
+                        using RegistryKey regKeyFileExt = Registry.CurrentUser.OpenSubKey(FileExtsPath, true);
                         log.Debug("open registryKey done ,ext:" +ext);
                         if (regKeyFileExt == null)
                         {
@@ -321,6 +321,7 @@ namespace unzip
                                 if (string.IsNullOrEmpty(curIndex))
                                 {
                                     log.Debug("cannot get unarchiverIndex,skip this ext:" + ext);
+                                    reKeyOpenWithList.Close();
                                     continue;
                                 }
                                 var mruList = reKeyOpenWithList.GetValue(mruListName);

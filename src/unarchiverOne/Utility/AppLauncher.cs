@@ -14,7 +14,7 @@ namespace unarchiverOne.Utility
         /// </summary>
         public static void LaunchUWPAppLandingPage(string productId, string campaignId)
         {
-            Process p = new Process();
+            using Process p = new Process();
             ProcessStartInfo pi = new ProcessStartInfo();
             pi.WindowStyle = ProcessWindowStyle.Hidden;
 
@@ -37,7 +37,7 @@ namespace unarchiverOne.Utility
         /// </summary>
         public static void LaunchUWPApp(string productId)
         {
-            Process launchProcess = new Process();
+            using Process launchProcess = new Process();
             launchProcess.EnableRaisingEvents = false;
             launchProcess.StartInfo.UseShellExecute = true;
             launchProcess.StartInfo.FileName = "explorer";

@@ -13,6 +13,7 @@ namespace unzip.Common
     class CommConfigHelper
     {
         private static LocalSetting localSettings { get; set; } = new LocalSetting();
+        private static readonly object guidLock = new object();
 
         /// <summary>
         /// Built again from the package version on every read.
@@ -208,9 +209,8 @@ namespace unzip.Common
         /// <returns></returns>
         public static string GetGuid()
         {
-            // Locking on a new object each time gives no mutual exclusion. Unlike the other
-            // writers, this does not call Save after storing a new GUID.
-            lock (new object())
+            // Unlike the other writers, this does not call Save after storing a new GUID.
+            lock (guidLock)
             {
                 String strGuId = null;
 

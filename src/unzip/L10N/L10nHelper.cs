@@ -17,10 +17,9 @@ namespace unzip.L10N
         private static object syncRoot = new object();
 
         /// <summary>
-        /// CurLocale does not return the value read at start-up, which is stored in the private
-        /// field.
+        /// The language read at start-up.
         /// </summary>
-        public string CurLocale { get; set;}
+        public string CurLocale { get => curLocale; set => curLocale = value; }
 
         private L10nHelper()
         {

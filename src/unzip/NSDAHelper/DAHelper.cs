@@ -57,11 +57,11 @@ namespace unzip.NSDAHelper
             try
             {
                 // The post runs on the thread pool so the caller is never blocked by the network.
-                Task.Run(() =>
+                Task.Run(async () =>
                 {
                     try
                     {
-                        PostAsJsonAsync(postURI, postDAData);
+                        (await PostAsJsonAsync(postURI, postDAData)).Dispose();
                     }
                     catch (Exception)
                     {

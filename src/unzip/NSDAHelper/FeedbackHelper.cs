@@ -51,11 +51,11 @@ namespace unzip.NSDAHelper
             try
             {
                 // The post runs on the thread pool so the UI is not blocked by the network.
-                Task.Run(() =>
+                Task.Run(async () =>
                 {
                     try
                     {
-                        PostAsJsonAsync(postURI, postDAData);
+                        (await PostAsJsonAsync(postURI, postDAData)).Dispose();
                     }
                     catch (Exception)
                     {

@@ -30,7 +30,7 @@ namespace unzip.Service
             }
             try
             {
-                Windows.Web.Http.HttpResponseMessage response = await FetchAdvertisementInfoHelper.QueryAdsInfo(requestParas);
+                using Windows.Web.Http.HttpResponseMessage response = await FetchAdvertisementInfoHelper.QueryAdsInfo(requestParas);
                 if (response?.Content == null) return null;
 
                 AdsInfo adsInfo = await ParseAdsInfo(response, isPremium);
@@ -125,7 +125,7 @@ namespace unzip.Service
         {
             try
             {
-                Windows.Web.Http.HttpResponseMessage response = await FetchAdvertisementInfoHelper.QueryIsNeedShowAds();
+                using Windows.Web.Http.HttpResponseMessage response = await FetchAdvertisementInfoHelper.QueryIsNeedShowAds();
                 if (response?.Content == null) return true;
 
                 string responseBody = await response.Content.ReadAsStringAsync();

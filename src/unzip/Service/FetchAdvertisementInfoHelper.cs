@@ -41,18 +41,20 @@ namespace unzip.Service
 
         /// <summary>
         /// The ad service's base address: the AdsServiceAddress setting (Assets/AppConfig.xml),
-        /// this machine unless it names the real service.
+        /// this machine unless it names the real service. Only https is asked, so the ad's link and
+        /// text cannot be changed on the way.
         /// </summary>
-        private static string AdsServiceAddress => Common.CommConfigHelper.GetCfgKeyValue("AdsServiceAddress", "http://127.0.0.1/");
+        private static string AdsServiceAddress => Common.CommConfigHelper.GetCfgKeyValue("AdsServiceAddress", "https://127.0.0.1/");
 
         private static async Task<HttpResponseMessage> PostAsJsonAsync<T>(Uri uri, T item, int timeout = 5000)
         {
+            if (uri.Scheme != Uri.UriSchemeHttps) return null;
             HttpStringContent httpContent = new HttpStringContent(JsonConvert.SerializeObject(item));
             httpContent.Headers.ContentType = new HttpMediaTypeHeaderValue("application/json");
 
             try
             {
-                var ctSource = new CancellationTokenSource(timeout);
+                using var ctSource = new CancellationTokenSource(timeout);
                 return await HttpClient.PostAsync(uri, httpContent).AsTask(ctSource.Token);
             }
             catch

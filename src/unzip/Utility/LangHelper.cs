@@ -37,9 +37,8 @@ namespace unzip.Utility
                 return false;
             }
             language = language.ToLower();
-            // This is a substring test on the lowercased tag, so "en-US" matches, and so does any
-            // other tag that contains "en".
-            return language.Contains("en");
+            // The tag's first subtag, so "en" and "en-US" match and "de-CH-1901-oxendict" does not.
+            return language.Split('-')[0] == "en";
         }
     }
 }
