@@ -266,7 +266,7 @@ namespace unzip
                 foreach (var path in args)
                 {
                     var ext = Path.GetExtension(path);
-                    if(unzip.Common.FormatHelper.IsUncompressSupportFormat(path))
+                    if(unzip.Common.FormatHelper.IsUncompressSupportFormat(ext))
                     {
                         RegistryKey reKeyOpenWithList;
                         var FileExtsPath = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\FileExts\\" + ext;
