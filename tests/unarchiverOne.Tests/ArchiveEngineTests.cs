@@ -131,6 +131,12 @@ namespace unarchiverOne.Tests
         }
 
         [Fact]
+        public async Task AnArchiveThatCannotBeInitialisedIsReportedAsFailed()
+        {
+            Assert.Equal(SevenZipRT.OpenArchiveResult.OpenArchiveFailed, await new Archive().OpenAsync(""));
+        }
+
+        [Fact]
         public async Task SelectingAFolderOfTheTreeGivesTheArchiveIndicesOfItAndAllItHolds()
         {
             string path = MakeZip("nested.zip");
@@ -223,6 +229,13 @@ namespace unarchiverOne.Tests
             Assert.Equal(Big, File.ReadAllBytes(Path.Combine(output, "data.bin")));
             Assert.Equal("meow", File.ReadAllText(Path.Combine(output, "photos", "2024", "cat.txt")));
             Assert.True(Directory.Exists(Path.Combine(output, "photos", "empty")));
+
+            // A folder gone before the start cannot be added: nothing is written, and it is a failure.
+            Directory.Delete(Path.Combine(sources, "photos"), true);
+            string gonePath = Path.Combine(root, "gone.zip");
+            compress = new CompressArchiveDelegate(items, new ArchiveProgressInfo(), null, gonePath, "zip", "Normal", null);
+            Assert.Equal(SevenZipRT.CompressArchiveResult.Failed, await compress.CompressArchiveAsync());
+            Assert.False(File.Exists(gonePath));
         }
 
         [Fact]

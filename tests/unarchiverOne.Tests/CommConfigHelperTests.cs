@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using unzip.Common;
 using Xunit;
 
@@ -150,6 +151,18 @@ namespace unarchiverOne.Tests
             Assert.True(FormatHelper.IsUncompressSupportFormat(".001"));
             Assert.False(FormatHelper.IsUncompressSupportFormat(".txt"));
             Assert.False(FormatHelper.IsUncompressSupportFormat(null));
+
+            // Under a culture with its own casing, "I" still lowers to "i".
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+            try
+            {
+                Assert.True(FormatHelper.IsUncompressSupportFormat(".ZIP"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -12,9 +12,10 @@ namespace unzip.Common
     {
         /// <summary>
         /// Keys include the leading dot and are lower case, matching Path.GetExtension output after
-        /// lowering. Several help-file extensions share one format identifier.
+        /// lowering. Several help-file extensions share one format identifier. Built on each read,
+        /// so the CLSID fields below are set by then.
         /// </summary>
-        static Dictionary<string, Guid> _extGuidMap = new Dictionary<string, Guid>
+        static Dictionary<string, Guid> _extGuidMap => new Dictionary<string, Guid>
         {
             { ".zip", CLSID_CFormatZip }, { ".7z", CLSID_CFormat7z }, { ".rar", CLSID_CFormatRar },
             { ".rar5", CLSID_CFormatRar5 }, { ".cab", CLSID_CFormatCab }, { ".chm", CLSID_CFormatChm },
@@ -77,8 +78,8 @@ namespace unzip.Common
         {
             if (string.IsNullOrEmpty(strFormatName))
                 return false;
-            // ToLower follows the current culture, so ".ZIP" becomes ".zip" before the lookup.
-            var normalizedExtension = strFormatName.ToLower();
+            // Lowered without the current culture, so ".ZIP" becomes ".zip" before the lookup.
+            var normalizedExtension = strFormatName.ToLowerInvariant();
             // This list is wider than the keys of _extGuidMap, so an extension can pass this check
             // without having a format identifier. Split-volume suffixes ".001" to ".009" are
             // listed individually; ".010" and higher are not.
@@ -97,9 +98,8 @@ namespace unzip.Common
                 ".vpk", ".vsdx", ".war", ".wfp", ".xapk", ".xip", ".xltd", ".xpi", ".z2f", ".zipx", ".protocol", ".App", ".dll", ".lzip", ".lzop", ".lz4",
                 ".001", ".002", ".003", ".004", ".005", ".006", ".007", ".008", ".009"
             };
-            // Contains here is the LINQ ordinal string comparison, so it is case-sensitive against
-            // the entries as written.
-            if (strSupportFormat.Contains(normalizedExtension))
+            // Compared ignoring case, so the mixed-case entries such as ".AweZip" match too.
+            if (strSupportFormat.Contains(normalizedExtension, StringComparer.OrdinalIgnoreCase))
             {
                 return true;
             }
@@ -114,7 +114,7 @@ namespace unzip.Common
         {
             if (string.IsNullOrEmpty(strFormatName))
                 return false;
-            var normalizedExtension = strFormatName.ToLower();
+            var normalizedExtension = strFormatName.ToLowerInvariant();
             return normalizedExtension == ".zip";
         }
     }

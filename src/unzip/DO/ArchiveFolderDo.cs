@@ -299,6 +299,9 @@ namespace unzip.DO
                 else
                     CrcIsDefined = false;
             }
+            // Only a folder with its own archive entry has a modify time of its own.
+            if (IsLeaf)
+                ModifyTime = archive.GetModifyTime(Index);
 
             for (int i = 0; i < Folders.Count; i++)
             {
@@ -309,9 +312,6 @@ namespace unzip.DO
                 NumSubFiles += folderItem.NumSubFiles;
                 NumSubFolders += folderItem.NumSubFolders;
                 Crc += folderItem.Crc;
-                // This runs only when the folder has subfolders, and it reads the modify time
-                // using this folder's own Index.
-                ModifyTime = archive.GetModifyTime(Index);
 
                 if (!folderItem.CrcIsDefined)
                     CrcIsDefined = false;

@@ -68,9 +68,8 @@ namespace unzip.DO
                     string itemPath = Archive.GetItemPath(i);
                     if (string.IsNullOrEmpty(itemPath))
                     {
-                        // An item with a null or empty path stops the whole load, so later items
-                        // are dropped and CalculateSize is never reached.
-                        return;
+                        // An item with a null or empty path is left out; the later items still load.
+                        continue;
                     }
 
                     var rootItem = RootFolder;

@@ -83,14 +83,14 @@ namespace unzip.Intermediate
         /// <summary>
         /// Loads the library, initialises it on the path and opens with no password, in that order;
         /// each step runs only if the previous one succeeded. If the load or init fails before
-        /// open, the returned status stays Success even though the open did not happen.
+        /// open, OpenArchiveFailed is returned.
         /// </summary>
         public async Task<SevenZipRT.OpenArchiveResult> OpenAsync(string path)
         {
             return await Task.Run(() =>
             {
                 var result = false;
-                SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.Success;
+                SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.OpenArchiveFailed;
                 string key = "";
                 result = sevenZipProxy.Load7zLib(key);
                 if (result)
@@ -324,6 +324,7 @@ namespace unzip.Intermediate
                 case DecompressEventType.OnStartWithTotal:
                     {
                         this.total = e.Size;
+                        this.done = 0;
 
                         // Percentage clamped to 0..100, and 0 when total is zero to avoid dividing
                         // by zero; e.g. done 300, total 1200 gives 25.

@@ -56,13 +56,13 @@ namespace unzip.Intermediate
             // All compression, including the callbacks it raises, runs on a pool thread so the
             // window stays responsive.
             var ret = await Task.Run(() => {
-                SevenZipRT.CompressArchiveResult rslt = SevenZipRT.CompressArchiveResult.Success;
+                SevenZipRT.CompressArchiveResult rslt = SevenZipRT.CompressArchiveResult.Failed;
                 // load 7z lib
                 string dllPath = "";
                 SevenZipProxy sevenZipProxy = new SevenZipProxy();
                 sevenZipProxy.CompressCallback += HandleCompressCallback;
                 // The steps run in order and stop at the first that returns false; then no file is
-                // added and the result stays Success.
+                // added and the result is Failed.
                 if (sevenZipProxy.Load7zLib(dllPath) && sevenZipProxy.CompressInit(zipFileName)
                       && sevenZipProxy.CompressSetFormat(zipFileType)
                       && sevenZipProxy.CompressSetLevel(zipFileLevel)
@@ -96,7 +96,7 @@ namespace unzip.Intermediate
                     CompressInfo[] filesArray = files.ToArray();
                     CompressInfo[] dirsArray = dirs.ToArray();
                     // Files are added before folders, and folders are added only if adding files
-                    // succeeded; CompressStart runs only when both succeed.
+                    // succeeded; CompressStart runs only when both succeed, else the result is Failed.
                     if (sevenZipProxy.CompressAddFiles(filesArray))
                     {
                         if (sevenZipProxy.CompressAddDirs(dirsArray))
@@ -122,7 +122,7 @@ namespace unzip.Intermediate
                     // Only the latest name is kept; if files finish faster than the dispatcher
                     // runs, the panel may skip names and show the newest.
                     srcFileName = e.SrcFileName;
-                    Task.Run(new Action(UpdateScanPanel));
+                    UpdateScanPanel();
                     break;
                 case CompressEventType.OnDone:
                     {
@@ -132,7 +132,7 @@ namespace unzip.Intermediate
                         // A cancelled run is not forced to 100 percent.
                         if (isCancel == false)
                         {
-                             Task.Run(new Action(UpdateProgressBar));
+                             UpdateProgressBar();
                         }
                         break;
                     }
@@ -142,10 +142,8 @@ namespace unzip.Intermediate
                     // never shows more than full; a zero total shows 0 instead of dividing by
                     // zero. Example: done 150, total 600 gives 25.
                     ulong percent1 = (ulong)(total == 0 ? 0d : (100d * done / total <= 100d ? 100d * done / total : 100d));
-                    Task.Run(() => {
-                        CurDispatcherQueue.TryEnqueue(DispatcherQueuePriority.Normal, () => {
-                            this.progressbarModelView.Progress = (int)percent1;
-                        });
+                    CurDispatcherQueue?.TryEnqueue(DispatcherQueuePriority.Normal, () => {
+                        this.progressbarModelView.Progress = (int)percent1;
                     });
                     break;
                 case CompressEventType.OnProgress:
@@ -159,11 +157,10 @@ namespace unzip.Intermediate
                     {
                         this.progressValue = percent;
                         // The UI model is only written on the dispatcher thread; the callback runs
-                        // on the compression worker, so the write is queued rather than done here.
-                        Task.Run(() => {
-                            CurDispatcherQueue.TryEnqueue(DispatcherQueuePriority.Normal, () => {
-                                this.progressbarModelView.Progress = (int)percent;
-                            });
+                        // on the compression worker, so the write is queued rather than done here,
+                        // in the order the events come.
+                        CurDispatcherQueue?.TryEnqueue(DispatcherQueuePriority.Normal, () => {
+                            this.progressbarModelView.Progress = (int)percent;
                         });
                     }
                     break;
@@ -182,7 +179,7 @@ namespace unzip.Intermediate
 
         private void UpdateProgressBar()
         {
-            CurDispatcherQueue.TryEnqueue(DispatcherQueuePriority.Normal, () => {
+            CurDispatcherQueue?.TryEnqueue(DispatcherQueuePriority.Normal, () => {
                 int percent = 100;
                 this.progressbarModelView.Progress = percent;
             });
@@ -190,7 +187,7 @@ namespace unzip.Intermediate
 
         private void UpdateScanPanel()
         {
-            CurDispatcherQueue.TryEnqueue(DispatcherQueuePriority.Normal, () => {
+            CurDispatcherQueue?.TryEnqueue(DispatcherQueuePriority.Normal, () => {
                 progressbarModelView.SrcFileName = srcFileName;
             });
         }

@@ -69,8 +69,8 @@ namespace unzip.Model
         }
 
         /// <summary>
-        /// Renamed rows move to the end. Returns false for empty names or when newName is already
-        /// used.
+        /// Renamed rows move to the end. Returns false for empty names, when no row has name or when
+        /// newName is already used.
         /// </summary>
         public bool RenameInfoByName(string name, string newName)
         {
@@ -93,8 +93,10 @@ namespace unzip.Model
                     break;
                 }
             }
-            // When no row has the old name, info is still null here and a null row is appended
-            // with a true result.
+            if (info == null)
+            {
+                return false;
+            }
             infos.Add(info);
             return true;
         }

@@ -200,7 +200,7 @@ namespace unzip.Utility
             }
             fileInfo.FullPath = storageFile.Path;
             //记录图标
-            var thumbnail = await storageFile.GetThumbnailAsync(Windows.Storage.FileProperties.ThumbnailMode.DocumentsView);
+            using var thumbnail = await storageFile.GetThumbnailAsync(Windows.Storage.FileProperties.ThumbnailMode.DocumentsView);
             if (thumbnail != null)
             {
                 var bitmapImage = new BitmapImage();
@@ -264,7 +264,7 @@ namespace unzip.Utility
             }
             fileInfo.FullPath = storageFolder.Path;
             //记录图标
-            var thumbnail = await storageFolder.GetThumbnailAsync(Windows.Storage.FileProperties.ThumbnailMode.DocumentsView);
+            using var thumbnail = await storageFolder.GetThumbnailAsync(Windows.Storage.FileProperties.ThumbnailMode.DocumentsView);
             if (thumbnail != null)
             {
                 var bitmapImage = new BitmapImage();
