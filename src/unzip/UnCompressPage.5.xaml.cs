@@ -149,10 +149,10 @@ namespace unzip
             }
             else {
                 ArchiveFolderDo targetFolder = null;
-                // Only the first level is checked by name here, so a nested folder that shares its
-                // name with a top-level folder would resolve to the top-level one.
+                // The first level is checked by full path, so a nested folder that shares its name
+                // with a top-level folder is looked up below instead.
                 foreach (ArchiveFolderDo item in currentArchiveTask.RootFolder.Folders) {
-                    if (item.Name.Equals (info.Name)) {
+                    if (item.FullPath.Equals (info.FullPath)) {
                         targetFolder = item;
                         break;
                     }
@@ -342,6 +342,11 @@ namespace unzip
             catch (System.Exception)
             {
                 TelemetryHelper.telemetryClient.TrackEvent ("ExtractPage.ExtractFile.Failed");
+                // A success was already reported; anything else failed without a notice so far.
+                if (result != ExtractArchiveResult.Success)
+                {
+                    await UIUtility.NotifyExtractFail();
+                }
             }
             finally {
                 // 隐藏进度条

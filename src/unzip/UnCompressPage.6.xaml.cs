@@ -400,7 +400,8 @@ namespace unzip
             else
             {
                 // 如果选中的是文件夹
-                ArchiveFolderDo dir = archiveTask.RootFolder.Folders.Find(x => x.Name.Equals(fileInfo.Name));
+                // Matched by full path, so a nested folder named like a top-level one is walked to.
+                ArchiveFolderDo dir = archiveTask.RootFolder.Folders.Find(x => x.FullPath.Equals(fileInfo.FullPath));
 
                 if (dir == null)
                 {

@@ -152,9 +152,8 @@ namespace unzip.Common
                         bool isMatch = false;
                         foreach (var item in storageItems)
                         {
-                            // isMatch holds the result for the last item only; earlier matches set
-                            // AcceptedOperation directly instead.
-                            isMatch = firstRegex.IsMatch(item.Name);
+                            // isMatch stays true once any item matches.
+                            isMatch |= firstRegex.IsMatch(item.Name);
                             if (isMatch)
                             {
                                 e.AcceptedOperation = DataPackageOperation.None;

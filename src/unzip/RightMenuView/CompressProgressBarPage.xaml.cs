@@ -76,7 +76,7 @@ namespace unzip.RightMenuView
                         folderLauncherOptions.DesiredRemainingView = Windows.UI.ViewManagement.ViewSizePreference.Default;
                         folderLauncherOptions.ItemsToSelect.Clear();
                         var outputFilePath = compressArchiveDelegate.OutputFilePath;
-                        var file = await parentFolder.GetFileAsync(Path.GetFileName(outputFilePath));
+                        var file = await parentFolder.TryGetItemAsync(Path.GetFileName(outputFilePath));
                         if (file != null)
                         {
                             folderLauncherOptions.ItemsToSelect.Add(file);
@@ -106,9 +106,9 @@ namespace unzip.RightMenuView
             {
                 await copyFile.DeleteAsync();
             }
-            catch
+            catch (Exception ex)
             {
-                log.Debug($"Compress failed.");
+                log.Debug($"Compress failed: {ex}");
             }
             finally
             {

@@ -41,7 +41,7 @@ namespace unzip.RightMenuView
 
         /// <summary>
         /// async void, so any exception escaping the try would be unobserved; everything after the
-        /// argument checks is wrapped and reported as telemetry instead.
+        /// argument checks is wrapped, reported as telemetry and ends on the failure page.
         /// </summary>
         protected async override void OnNavigatedTo(NavigationEventArgs e)
         {
@@ -268,6 +268,7 @@ namespace unzip.RightMenuView
                 }; TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.Extract.UnknownFailed", param);
                 log.Info("SingleExtractProgressBarPage.Exception.Message:" + ex.Message);
                 log.Info("SingleExtractProgressBarPage.Exception.StackTrace:" + ex.StackTrace);
+                navigateFailPage();
             }
         }
     }

@@ -20,6 +20,7 @@ public class FileSystemWatchUtility
     /// 生成文件系统监视器对象数组
     /// </summary>
     FileSystemWatcher[] watchers;
+    private static readonly log4net.ILog log = log4net.LogManager.GetLogger(typeof(FileSystemWatchUtility));
     public static FileSystemWatchUtility getInstance() => Instance;
     static FileSystemWatchUtility Instance = new FileSystemWatchUtility();
     /// <summary>
@@ -66,6 +67,11 @@ public class FileSystemWatchUtility
         StorageFolder parentFolder;
         try
             {
+            // Until SetData names the marker, no file is one.
+            if (unCompress == null)
+                {
+                return;
+                }
             filePath = e.FullPath;
 
             sf = await StorageFile.GetFileFromPathAsync(filePath);
@@ -102,7 +108,8 @@ public class FileSystemWatchUtility
             }
         catch (Exception ex)
             {
-            throw ex;
+            // Logged, not rethrown: an async void handler that throws ends the process.
+            log.Error("onFileSystem_Create failed", ex);
             }
         }
     /// <summary>
@@ -113,8 +120,8 @@ public class FileSystemWatchUtility
     private Dictionary<ArchiveTreeViewItem, DO.ArchiveTask> extractWholeFileDictionary;
     private Dictionary<ArchiveTreeViewItem, DO.ArchiveTask> extractCommonDictionary;
     /// <summary>
-    /// Returns false and keeps the previous data when any required argument is null; filterFileName
-    /// may be null.
+    /// Returns false and keeps the previous data when any argument is null: a null filterFileName
+    /// would let the watchers match every new file.
     /// </summary>
     public bool SetData(UnCompressPage unCompress,
                         Dictionary<ArchiveTreeViewItem, DO.ArchiveTask> extractWholeFileDictionary,
@@ -123,7 +130,8 @@ public class FileSystemWatchUtility
         {
         if (unCompress==null
             || extractCommonDictionary==null
-            || extractWholeFileDictionary==null)
+            || extractWholeFileDictionary==null
+            || filterFileName==null)
             {
             return false;
             }

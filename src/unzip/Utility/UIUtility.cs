@@ -745,9 +745,8 @@ namespace unzip.Utility
                 foreach (var item in files)
                 {
                     var p = await item.GetParentAsync();
-                    // This assumes every item's parent resolves, because p is read without a null
-                    // check.
-                    if (p.Path != parent.Path)
+                    // An item whose parent does not resolve keeps the default name.
+                    if (p?.Path != parent.Path)
                     {
                         return result;
                     }
@@ -755,7 +754,7 @@ namespace unzip.Utility
                 foreach (var item in folders)
                 {
                     var p = await item.GetParentAsync();
-                    if (p.Path != parent.Path)
+                    if (p?.Path != parent.Path)
                     {
                         return result;
                     }
@@ -778,12 +777,12 @@ namespace unzip.Utility
         public static async Task<List<string>> GetOutputPathList(List<StorageFile> files, List<StorageFolder> folders)
         {
             // Each parent path is listed once, in the order it is first seen, with files checked
-            // before folders.
+            // before folders; an item whose parent cannot be resolved adds none.
             List<string> pathList = new List<string>();
             foreach (var item in files)
             {
                 StorageFolder tmpFolder = await item.GetParentAsync();
-                if (!pathList.Contains(tmpFolder.Path))
+                if (tmpFolder != null && !pathList.Contains(tmpFolder.Path))
                 {
                     pathList.Add(tmpFolder.Path);
                 }
@@ -791,7 +790,7 @@ namespace unzip.Utility
             foreach (var item in folders)
             {
                 StorageFolder tmpFolder = await item.GetParentAsync();
-                if (!pathList.Contains(tmpFolder.Path))
+                if (tmpFolder != null && !pathList.Contains(tmpFolder.Path))
                 {
                     pathList.Add(tmpFolder.Path);
                 }
