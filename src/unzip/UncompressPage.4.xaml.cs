@@ -145,7 +145,7 @@ namespace unzip
                         break;
                     }
                 }
-                ATSEHelper.Instance.SetCancleFlag(false);
+                ATSEHelper.Instance.SetCancelFlag(false);
                 log.Info("btnSecureExtract_Click.ATSE Scan success"); 
                 UIUtility.NotifyHideProgressbar();
                 List<ArchiveTask> noErrorTasks = new List<ArchiveTask>();

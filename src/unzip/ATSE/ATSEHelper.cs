@@ -27,7 +27,7 @@ namespace unzip.ATSE
             this.password = password;
         }
 
-        public void SetCancleFlag(bool flag)
+        public void SetCancelFlag(bool flag)
         {
             scanner.IsCancel = flag;
         }
