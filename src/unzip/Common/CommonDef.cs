@@ -57,7 +57,7 @@ namespace unzip.Common
         /// Store protocol link opened for the promotion; the cid query value tags where the visit
         /// came from.
         /// </summary>
-        public const string AdsCompainLink = "ms-windows-store://pdp/?productid=9EXAMPLE0001&cid=promote_example_app";
+        public const string AdsCampaignLink = "ms-windows-store://pdp/?productid=9EXAMPLE0001&cid=promote_example_app";
 
         public const string IsNeedShowSecureAds = "IsNeedShowSecureAds";
 

@@ -33,6 +33,6 @@ namespace unzip.Service
         public static string AdsIconSource = "ms-appx:///Assets/img/ads/default_ads.png";
         public static string AdsTitle = "Example App";
         public static string AdsContent = "Try our other app from the Microsoft Store.";
-        public static string AdsDownloadLink = Common.CommonDef.AdsCompainLink;
+        public static string AdsDownloadLink = Common.CommonDef.AdsCampaignLink;
     }
 }

@@ -50,11 +50,11 @@ namespace unzip.Utility
         }
 
         /// <summary>
-        /// Opens the promoted app's store page (CommonDef.AdsCompainLink) in the Microsoft Store.
+        /// Opens the promoted app's store page (CommonDef.AdsCampaignLink) in the Microsoft Store.
         /// </summary>
         public static Task DownloadCleanerone()
         {
-            var query = HttpUtility.ParseQueryString(new Uri(CommonDef.AdsCompainLink).Query);
+            var query = HttpUtility.ParseQueryString(new Uri(CommonDef.AdsCampaignLink).Query);
             unarchiverOne.Utility.AppLauncher.LaunchUWPAppLandingPage(query["productid"], query["cid"]);
             return Task.CompletedTask;
         }
