@@ -70,10 +70,10 @@ namespace unzip.Service
 
             string appIcon = data["appIcon"].ToString();
             string appName = data["appName"].ToString();
-            string appDecs = data["appDesc"].ToString();
+            string appDesc = data["appDesc"].ToString();
             string downloadLink = data["downloadLink"].ToString();
 
-            adsInfo = new AdsInfo(appIcon, appName, appDecs, downloadLink, isPremium);
+            adsInfo = new AdsInfo(appIcon, appName, appDesc, downloadLink, isPremium);
 
             return adsInfo;
         }
