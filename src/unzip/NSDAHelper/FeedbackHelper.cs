@@ -31,10 +31,10 @@ namespace unzip.NSDAHelper
         }
 
         /// <summary>
-        /// nValue is sent through ToString as the comment text. The category defaults to "Unknown",
+        /// comments is sent through ToString as the comment text. The category defaults to "Unknown",
         /// and the caller gets no result.
         /// </summary>
-        public static void PostFeedbackData<T>(string user_mail, T nValue, string category = "Unknown")
+        public static void PostFeedbackData<T>(string user_mail, T comments, string category = "Unknown")
         {
             if (m_httpClient == null)
             {
@@ -43,10 +43,10 @@ namespace unzip.NSDAHelper
             }
 
             Uri postURI = new Uri("https://api.example/1/userFeedback/form");
-            SendFeedback postDAData = new SendFeedback();
-            postDAData.user_email = user_mail;
-            postDAData.feedback_comments = nValue.ToString();
-            postDAData.category = category;
+            SendFeedback feedback = new SendFeedback();
+            feedback.user_email = user_mail;
+            feedback.feedback_comments = comments.ToString();
+            feedback.category = category;
 
             try
             {
@@ -55,7 +55,7 @@ namespace unzip.NSDAHelper
                 {
                     try
                     {
-                        (await PostAsJsonAsync(postURI, postDAData)).Dispose();
+                        (await PostAsJsonAsync(postURI, feedback)).Dispose();
                     }
                     catch (Exception)
                     {
