@@ -224,9 +224,7 @@ namespace unzip.Common
                     }
                 }
 
-                Guid guid;
-                guid = Guid.NewGuid();
-                strGuId = guid.ToString();
+                strGuId = Guid.NewGuid().ToString();
                 localSettings.Values["GUID"] = strGuId;
 
                 return strGuId;
@@ -445,7 +443,7 @@ namespace unzip.Common
 
                     DateTime lastShowDateTime = Convert.ToDateTime(lastShowData);
                     // With a missing day threshold of -1, this check never blocks.
-                    double dDay = (DateTime.Now - Convert.ToDateTime(lastShowDateTime)).TotalDays;
+                    double dDay = (DateTime.Now - lastShowDateTime).TotalDays;
                     if (dDay < nDateThreshold)
                     {
                         return false;

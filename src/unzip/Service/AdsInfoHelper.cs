@@ -48,8 +48,6 @@ namespace unzip.Service
 
         private async static Task<AdsInfo> ParseAdsInfo(Windows.Web.Http.HttpResponseMessage response, bool isPremium)
         {
-            AdsInfo adsInfo = null;
-
             string responseBody = await response.Content.ReadAsStringAsync();
             if (string.IsNullOrEmpty(responseBody)) return null;
 
@@ -73,9 +71,7 @@ namespace unzip.Service
             string appDesc = data["appDesc"].ToString();
             string downloadLink = data["downloadLink"].ToString();
 
-            adsInfo = new AdsInfo(appIcon, appName, appDesc, downloadLink, isPremium);
-
-            return adsInfo;
+            return new AdsInfo(appIcon, appName, appDesc, downloadLink, isPremium);
         }
 
 
