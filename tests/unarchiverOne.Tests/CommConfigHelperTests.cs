@@ -118,7 +118,7 @@ namespace unarchiverOne.Tests
             CommConfigHelper.AddCfgNewKey("FileExtDlgMaxDisplayTimes", 3);
             CommConfigHelper.AddCfgNewKey("FileExtTimesThreshold", 2);
             CommConfigHelper.AddCfgNewKey("FileExtDateThreshold", 5);
-            CommConfigHelper.SetCfgKeyValue("FileExtDlgDisplayTimes");
+            CommConfigHelper.IncrementCfgKeyValue("FileExtDlgDisplayTimes");
             CommConfigHelper.SetCfgKeyValue_Force("LastShowFileExtWindow", DateTime.Now.ToString());
             CommConfigHelper.SetUncompressResult(true);
             CommConfigHelper.SetUncompressResult(true);

@@ -183,7 +183,7 @@ namespace unzip.Common
         /// 修改全局量中指定key的value值，对整型参数做+1操作
         /// </summary>
         /// <param name="cfgKey">key值</param>
-        public static void SetCfgKeyValue(string cfgKey)
+        public static void IncrementCfgKeyValue(string cfgKey)
         {
             if (string.IsNullOrEmpty(cfgKey))
             {

@@ -56,7 +56,7 @@ namespace unzip.View
             gvFileExts.ItemsSource = fileExtensionItems;
 
             // Read by CommConfigHelper.IsNeedFileExtDlg.
-            CommConfigHelper.SetCfgKeyValue("FileExtDlgDisplayTimes");
+            CommConfigHelper.IncrementCfgKeyValue("FileExtDlgDisplayTimes");
             CommConfigHelper.SetCfgKeyValue_Force("LastShowFileExtWindow", DateTime.Now.ToString());
         }
 
