@@ -428,20 +428,20 @@ namespace unzip.Common
                     int nPackCount = GetCfgKeyValue("compressSuccessCount", 0);
                     int nDateThreshold = GetCfgKeyValue("RateDateThreshold", -1);
 
-                    string lastShowData = GetCfgKeyValueWithoutDefault<string>("LastShowRateDialog");
+                    string lastShowDate = GetCfgKeyValueWithoutDefault<string>("LastShowRateDialog");
 
                     // 从未蹦对话框，发现已经连续加压缩2次
-                    if (lastShowData == null && ratingAction == RateAction.None && (nUnPackCount + nPackCount) > 1)
+                    if (lastShowDate == null && ratingAction == RateAction.None && (nUnPackCount + nPackCount) > 1)
                     {
                         return true;
                     }
 
-                    if (lastShowData == null)
+                    if (lastShowDate == null)
                     {
                         return false;
                     }
 
-                    DateTime lastShowDateTime = Convert.ToDateTime(lastShowData);
+                    DateTime lastShowDateTime = Convert.ToDateTime(lastShowDate);
                     // With a missing day threshold of -1, this check never blocks.
                     double dDay = (DateTime.Now - lastShowDateTime).TotalDays;
                     if (dDay < nDateThreshold)
@@ -484,7 +484,7 @@ namespace unzip.Common
                 int nTimesThreshold = GetCfgKeyValueWithoutDefault<int>("FileExtTimesThreshold");
                 int nDateThreshold = GetCfgKeyValueWithoutDefault<int>("FileExtDateThreshold");
 
-                string lastShowData = GetCfgKeyValueWithoutDefault<string>("LastShowFileExtWindow");
+                string lastShowDate = GetCfgKeyValueWithoutDefault<string>("LastShowFileExtWindow");
 
                 // 弹框并没有被触发
                 if (nDisplayTimes == 0)
@@ -494,8 +494,8 @@ namespace unzip.Common
 
                 // The conversion runs before the empty check. Convert.ToDateTime(null) returns
                 // DateTime.MinValue, but an empty or malformed string throws and gives false.
-                DateTime lastDateTime = Convert.ToDateTime(lastShowData);
-                if (string.IsNullOrEmpty(lastShowData) || (DateTime.Now - lastDateTime).TotalDays < nDateThreshold)
+                DateTime lastDateTime = Convert.ToDateTime(lastShowDate);
+                if (string.IsNullOrEmpty(lastShowDate) || (DateTime.Now - lastDateTime).TotalDays < nDateThreshold)
                 {
                     return false;
                 }
