@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Microsoft.VisualBasic.FileIO;
 
 namespace TALTEMEX
 {
@@ -22,12 +21,12 @@ namespace TALTEMEX
         /// <summary>
         /// Constructor only initializes <see cref="EventType"/> and <see cref="Path"/>.
         /// </summary>
-        /// <param name="_EventType">The event type, same as <see cref="EventType"/>.</param>
-        /// <param name="_Path">The file system object path, same as <see cref="Path"/>.</param>
-        public ScanEventArgs(ScanEventType _EventType, string _Path)
+        /// <param name="eventType">The event type, same as <see cref="EventType"/>.</param>
+        /// <param name="path">The file system object path, same as <see cref="Path"/>.</param>
+        public ScanEventArgs(ScanEventType eventType, string path)
         {
-            EventType = _EventType;
-            Path = _Path;
+            EventType = eventType;
+            Path = path;
         }
 
         public static bool operator ==(ScanEventArgs x, ScanEventArgs y)
