@@ -53,10 +53,10 @@ namespace unzip.DO
                 {
                     return folder;
                 }
-                var subFloder=folder.FindSubFolderByIndex(index);
-                if (subFloder != null)
+                var subFolder=folder.FindSubFolderByIndex(index);
+                if (subFolder != null)
                 {
-                    return subFloder;
+                    return subFolder;
                 }
             }
 
@@ -156,11 +156,11 @@ namespace unzip.DO
 
         public void AddFileSubItem(UInt32 index, string name, string fullPath)
         {
-            ArchiveFileDo file_Item=new ArchiveFileDo()
+            ArchiveFileDo fileItem=new ArchiveFileDo()
             {
                Index = index,Name = name, FullPath = fullPath
             };
-            Files.Add(file_Item);
+            Files.Add(fileItem);
         }
 
         public void Clear()

@@ -25,7 +25,7 @@ namespace unzip.Frwk
         /// Extracts one archive entry into the package temporary folder and opens it with the
         /// default app. Every failure path returns Failed rather than throwing.
         /// </summary>
-        public static async Task<PreviewHelperResult> PreviewAsync(Archive archive, string curDisPlayFolderPath, ArchiveTreeViewItem previewFileInfo)
+        public static async Task<PreviewHelperResult> PreviewAsync(Archive archive, string curDisplayFolderPath, ArchiveTreeViewItem previewFileInfo)
         {
             if (archive == null || previewFileInfo == null)
             {
@@ -53,7 +53,7 @@ namespace unzip.Frwk
                     configInfo.IsNeedAutoRename = false;
                     // FileExisted counts as usable below, so an earlier preview's copy is reopened
                     // rather than overwritten.
-                    ExtractArchiveResult result = await archive.ExtractFilesFromArchiveAsync(indexArray, curDisPlayFolderPath,tmpFolder,configInfo);
+                    ExtractArchiveResult result = await archive.ExtractFilesFromArchiveAsync(indexArray, curDisplayFolderPath,tmpFolder,configInfo);
 
                     // Only one password prompt is made. A second NeedPassword result falls through
                     // to the final Failed return.
@@ -62,7 +62,7 @@ namespace unzip.Frwk
                     {
                         PasswordDialogResult dlgResult = await UIUtility.NotifyPassword(previewFileInfo.Name);
                         archive.SetPassword(dlgResult.InputText);
-                        result = await archive.ExtractFilesFromArchiveAsync(indexArray,  curDisPlayFolderPath, tmpFolder, configInfo);
+                        result = await archive.ExtractFilesFromArchiveAsync(indexArray,  curDisplayFolderPath, tmpFolder, configInfo);
                     }
 
                     if (result == ExtractArchiveResult.WrongPassword)
@@ -124,9 +124,9 @@ namespace unzip.Frwk
             }
             try
             {
-                var previewFileProperity = await FileUtility.GetFileInfo(previewFileInfo);
+                var previewFileProperty = await FileUtility.GetFileInfo(previewFileInfo);
                 // A negative size is treated the same way as a folder entry in PreviewAsync.
-                if (previewFileProperity.Size < 0)
+                if (previewFileProperty.Size < 0)
                 {
                     return PreviewHelperResult.Failed;
                 }

@@ -35,11 +35,11 @@ namespace unzip.Frwk
                 return isProcessing;
             }
         }
-        public void SetProcessStatus(bool processStatuc)
+        public void SetProcessStatus(bool processStatus)
         {
             lock (mutex)
             {
-                isProcessing= processStatuc;
+                isProcessing= processStatus;
             }
         }
     }

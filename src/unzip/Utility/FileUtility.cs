@@ -169,11 +169,11 @@ namespace unzip.Utility
                 // A value of any other type is stored as DateTimeOffset.MinValue rather than
                 // failing the cast.
                 fileInfo.ModifyDateTimeOffset = date is DateTimeOffset ? (DateTimeOffset)date : DateTimeOffset.MinValue;
-                var dataStr = date.ToString();
+                var dateStr = date.ToString();
                 // Keeps the text before the first space, the date part of the formatted value.
                 // With no space, IndexOf returns -1 and Substring throws.
-                dataStr = dataStr.Substring(0, dataStr.IndexOf(" ", StringComparison.Ordinal));
-                fileInfo.ModifyDate = dataStr;
+                dateStr = dateStr.Substring(0, dateStr.IndexOf(" ", StringComparison.Ordinal));
+                fileInfo.ModifyDate = dateStr;
             }
             var size = dict["System.Size"];
             if (size != null)
@@ -188,10 +188,10 @@ namespace unzip.Utility
             }
             fileInfo.ContentType = dict["System.ContentType"]?.ToString();
             fileInfo.ParentPath = Path.GetDirectoryName(storageFile.Path);
-            var creatDate = dict["System.DateCreated"];
-            if (creatDate != null)
+            var createDate = dict["System.DateCreated"];
+            if (createDate != null)
             {
-                fileInfo.CreatDateTimeOffset = creatDate is DateTimeOffset ? (DateTimeOffset)creatDate : DateTimeOffset.MinValue;
+                fileInfo.CreatDateTimeOffset = createDate is DateTimeOffset ? (DateTimeOffset)createDate : DateTimeOffset.MinValue;
             }
             var accessDate = dict["System.DateAccessed"];
             if (accessDate != null)
@@ -238,9 +238,9 @@ namespace unzip.Utility
             if (date != null)
             {
                 fileInfo.ModifyDateTimeOffset = date is DateTimeOffset ? (DateTimeOffset)date : DateTimeOffset.MinValue;
-                var dataStr = date.ToString();
-                dataStr = dataStr.Substring(0, dataStr.IndexOf(" ", StringComparison.Ordinal));
-                fileInfo.ModifyDate = dataStr;
+                var dateStr = date.ToString();
+                dateStr = dateStr.Substring(0, dateStr.IndexOf(" ", StringComparison.Ordinal));
+                fileInfo.ModifyDate = dateStr;
 
             }
             // Size starts as a constant zero, so Size and DisplaySize are always 0 here; use
@@ -252,10 +252,10 @@ namespace unzip.Utility
             fileInfo.DisplaySize = fileSize.ToString();
             fileInfo.ParentPath = Path.GetDirectoryName(storageFolder.Path);
             fileInfo.ContentType = dict["System.ContentType"]?.ToString();
-            var creatDate = dict["System.DateCreated"];
-            if (creatDate != null)
+            var createDate = dict["System.DateCreated"];
+            if (createDate != null)
             {
-                fileInfo.CreatDateTimeOffset = creatDate is DateTimeOffset ? (DateTimeOffset)creatDate : DateTimeOffset.MinValue;
+                fileInfo.CreatDateTimeOffset = createDate is DateTimeOffset ? (DateTimeOffset)createDate : DateTimeOffset.MinValue;
             }
             var accessDate = dict["System.DateAccessed"];
             if (accessDate != null)
