@@ -95,22 +95,22 @@ namespace unzip.DO
                     insertPos = left;
                     return -1;
                 }
-                var size = (left + right) / 2;
+                var middle = (left + right) / 2;
 
-                var compareResult = string.Compare(name, Folders[size].Name, StringComparison.CurrentCultureIgnoreCase);
+                var compareResult = string.Compare(name, Folders[middle].Name, StringComparison.CurrentCultureIgnoreCase);
 
                 if (compareResult == 0)
                 {
-                    return size;
+                    return middle;
                 }
 
                 if (compareResult < 0)
                 {
-                    right = size;
+                    right = middle;
                 }
                 else
                 {
-                    left = size + 1;
+                    left = middle + 1;
                 }
             }
         }

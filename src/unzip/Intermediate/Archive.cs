@@ -328,8 +328,8 @@ namespace unzip.Intermediate
 
                         // Percentage clamped to 0..100, and 0 when total is zero to avoid dividing
                         // by zero; e.g. done 300, total 1200 gives 25.
-                        ulong Progress = (ulong)(this.total == 0 ? 0d : ((100d * this.done / this.total) <= 100d ? (100d * this.done / this.total) : 100d));
-                        UIUtility.NotifyUpdateProgressbarProgress(this, (int)Progress);
+                        ulong progress = (ulong)(this.total == 0 ? 0d : ((100d * this.done / this.total) <= 100d ? (100d * this.done / this.total) : 100d));
+                        UIUtility.NotifyUpdateProgressbarProgress(this, (int)progress);
                     }
                     break;
                 case DecompressEventType.OnProgress:
@@ -338,8 +338,8 @@ namespace unzip.Intermediate
                         // replaces done.
                         this.done = (ulong)e.Size;
 
-                        ulong Progress = (ulong)(this.total == 0 ? 0d : ((100d * this.done / this.total) <= 100d ? (100d * this.done / this.total) : 100d));
-                        UIUtility.NotifyUpdateProgressbarProgress(this, (int)Progress);
+                        ulong progress = (ulong)(this.total == 0 ? 0d : ((100d * this.done / this.total) <= 100d ? (100d * this.done / this.total) : 100d));
+                        UIUtility.NotifyUpdateProgressbarProgress(this, (int)progress);
 
                         // The first nonzero progress marks the real start of extraction and raises
                         // OnStartExtract once.

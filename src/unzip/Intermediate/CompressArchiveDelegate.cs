@@ -56,7 +56,7 @@ namespace unzip.Intermediate
             // All compression, including the callbacks it raises, runs on a pool thread so the
             // window stays responsive.
             var ret = await Task.Run(() => {
-                SevenZipRT.CompressArchiveResult rslt = SevenZipRT.CompressArchiveResult.Failed;
+                SevenZipRT.CompressArchiveResult result = SevenZipRT.CompressArchiveResult.Failed;
                 // load 7z lib
                 string dllPath = "";
                 SevenZipProxy sevenZipProxy = new SevenZipProxy();
@@ -101,11 +101,11 @@ namespace unzip.Intermediate
                     {
                         if (sevenZipProxy.CompressAddDirs(dirsArray))
                         {
-                            sevenZipProxy.CompressStart(out rslt);
+                            sevenZipProxy.CompressStart(out result);
                         }
                     }
                 }
-                return rslt;
+                return result;
             });
             return ret;
         }

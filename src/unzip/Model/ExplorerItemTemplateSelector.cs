@@ -11,12 +11,12 @@ namespace unzip.Model
         public DataTemplate FileTemplate { get; set; }
 
         /// <summary>
-        /// Anything that is not an ArchiveTreeViewItem leaves c null, and reading Type then throws.
+        /// Anything that is not an ArchiveTreeViewItem leaves treeViewItem null, and reading Type then throws.
         /// </summary>
         protected override DataTemplate SelectTemplateCore(object item)
         {
-            ArchiveTreeViewItem c = item as ArchiveTreeViewItem;
-            if (c.Type == ArchiveTreeViewItem.TreeViewItemType.Folder)
+            ArchiveTreeViewItem treeViewItem = item as ArchiveTreeViewItem;
+            if (treeViewItem.Type == ArchiveTreeViewItem.TreeViewItemType.Folder)
             {
                 return FolderTemplate;
             }

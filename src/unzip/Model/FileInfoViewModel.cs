@@ -112,7 +112,7 @@ namespace unzip.Model
         public void SortByModifyData()
         {
             ObservableCollection<Info> oc = new ObservableCollection<Info>();
-            foreach (var item in infos.OrderBy(infos => infos.ModifyDate))
+            foreach (var item in infos.OrderBy(info => info.ModifyDate))
             {
                 oc.Add(item);
             }
@@ -128,7 +128,7 @@ namespace unzip.Model
         public void SortBySize()
         {
             ObservableCollection<Info> oc = new ObservableCollection<Info>();
-            foreach (var item in infos.OrderBy(infos => infos.Size))
+            foreach (var item in infos.OrderBy(info => info.Size))
             {
                 oc.Add(item);
             }
@@ -142,7 +142,7 @@ namespace unzip.Model
         public void SortById()
         {
             ObservableCollection<Info> oc = new ObservableCollection<Info>();
-            foreach (var item in infos.OrderBy(infos => infos.ID))
+            foreach (var item in infos.OrderBy(info => info.ID))
             {
                 oc.Add(item);
             }

@@ -130,8 +130,8 @@ namespace unzip.Utility
             }
             // The invalid characters are built into one character class, escaped so that none of
             // them acts as a regex metacharacter.
-            var containsABadCharacter = new string(Path.GetInvalidFileNameChars());
-            var strRegex = "[" + Regex.Escape(containsABadCharacter) + "]";
+            var invalidChars = new string(Path.GetInvalidFileNameChars());
+            var strRegex = "[" + Regex.Escape(invalidChars) + "]";
             var reg = new Regex(strRegex);
             if (reg.IsMatch(testName))
             {
@@ -290,18 +290,18 @@ namespace unzip.Utility
                 var files = currentDirectory.GetFiles();
                 var dirs = currentDirectory.GetDirectories();
 
-                ulong temp = 0;
+                ulong totalSize = 0;
                 for (var i = 0; i < files.Length; i++)
                 {
                     // Length is never negative, so the cast to ulong keeps its value.
-                    temp += (ulong)files[i].Length;
+                    totalSize += (ulong)files[i].Length;
                 }
 
                 for (var i = 0; i < dirs.Length; i++)
                 {
-                    temp += CalculateFolderSize(dirs[i].FullName);
+                    totalSize += CalculateFolderSize(dirs[i].FullName);
                 }
-                return temp;
+                return totalSize;
             }
             catch (Exception)
             {
