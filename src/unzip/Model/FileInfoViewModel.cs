@@ -109,7 +109,7 @@ namespace unzip.Model
         /// <summary>
         /// Orders by the ModifyDate string, so the order is textual, not chronological.
         /// </summary>
-        public void SortByModifyData()
+        public void SortByModifyDate()
         {
             ObservableCollection<Info> oc = new ObservableCollection<Info>();
             foreach (var item in infos.OrderBy(info => info.ModifyDate))

@@ -31,7 +31,7 @@ namespace unzip.Model
 
         public DateTimeOffset LastAccessDateTimeOffset { get; set; }
 
-        public DateTimeOffset CreatDateTimeOffset { get; set; }
+        public DateTimeOffset CreateDateTimeOffset { get; set; }
 
         /// <summary>
         /// Folders give an empty size; an unset size gives "0".

@@ -191,7 +191,7 @@ namespace unzip.Utility
             var createDate = dict["System.DateCreated"];
             if (createDate != null)
             {
-                fileInfo.CreatDateTimeOffset = createDate is DateTimeOffset ? (DateTimeOffset)createDate : DateTimeOffset.MinValue;
+                fileInfo.CreateDateTimeOffset = createDate is DateTimeOffset ? (DateTimeOffset)createDate : DateTimeOffset.MinValue;
             }
             var accessDate = dict["System.DateAccessed"];
             if (accessDate != null)
@@ -255,7 +255,7 @@ namespace unzip.Utility
             var createDate = dict["System.DateCreated"];
             if (createDate != null)
             {
-                fileInfo.CreatDateTimeOffset = createDate is DateTimeOffset ? (DateTimeOffset)createDate : DateTimeOffset.MinValue;
+                fileInfo.CreateDateTimeOffset = createDate is DateTimeOffset ? (DateTimeOffset)createDate : DateTimeOffset.MinValue;
             }
             var accessDate = dict["System.DateAccessed"];
             if (accessDate != null)
