@@ -179,8 +179,7 @@ namespace unzip.DO
             ArchiveFolderDo item = this;
             while (item.Parent != null)
             {
-                var name = item.Name;
-                pathParts.Insert(0, name);
+                pathParts.Insert(0, item.Name);
                 item = item.Parent;
             }
         }
@@ -290,7 +289,7 @@ namespace unzip.DO
                 uint itemIndex = Files[index].Index;
                 Files[index].Size = archive.GetSize(itemIndex);
                 Files[index].PackSize = archive.GetPackSize(itemIndex);
-                Files[index].ModifyTime = Files[index].ModifyTime = archive.GetModifyTime(itemIndex);
+                Files[index].ModifyTime = archive.GetModifyTime(itemIndex);
                 Size += archive.GetSize(itemIndex);
                 PackSize += archive.GetPackSize(itemIndex);
                 uint crc = archive.GetCrc(itemIndex);

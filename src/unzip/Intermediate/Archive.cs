@@ -194,25 +194,19 @@ namespace unzip.Intermediate
 
         public bool GetNumberOfItems(out UInt32 numItems)
         {
-            var result = false;
-            result = sevenZipProxy.DecompressGetNumberOfItems(out numItems);
-            return result;
+            return sevenZipProxy.DecompressGetNumberOfItems(out numItems);
         }
 
         public bool GetNumberOfProperties(out UInt32 numItems)
         {
-            var result = false;
-            result = sevenZipProxy.DecompressGetNumberOfProperties(out numItems);
-            return result;
+            return sevenZipProxy.DecompressGetNumberOfProperties(out numItems);
         }
 
         public string GetItemPath(UInt32 indexInPackage)
         {
-            var result = "";
             string path;
             sevenZipProxy.DecompressGetItemPath(indexInPackage, out path);
-            result = path;
-            return result;
+            return path;
         }
 
         public bool IsArchiveItemFolder(UInt32 index)
@@ -247,19 +241,15 @@ namespace unzip.Intermediate
 
         public bool HasPathProp(out Boolean isHas)
         {
-            var result = false;
-            result = sevenZipProxy.DecompressHavePathProp(out isHas);
-            return result;
+            return sevenZipProxy.DecompressHavePathProp(out isHas);
         }
 
         public string GetModifyTime(UInt32 indexInPackage)
         {
 
-            var result = "";
             string time;
             sevenZipProxy.DecompressGetModifyTime(indexInPackage, out time);
-            result = time;
-            return result;
+            return time;
         }
 
         /// <summary>
@@ -336,7 +326,7 @@ namespace unzip.Intermediate
                     {
                         // e.Size here is the cumulative amount processed, not an increment, so it
                         // replaces done.
-                        this.done = (ulong)e.Size;
+                        this.done = e.Size;
 
                         ulong progress = (ulong)(this.total == 0 ? 0d : ((100d * this.done / this.total) <= 100d ? (100d * this.done / this.total) : 100d));
                         UIUtility.NotifyUpdateProgressbarProgress(this, (int)progress);
@@ -387,8 +377,7 @@ namespace unzip.Intermediate
                         // 100.
                         if (!isCancel)
                         {
-                            int progTemp = 100;
-                            UIUtility.NotifyUpdateProgressbarProgress(this, progTemp);
+                            UIUtility.NotifyUpdateProgressbarProgress(this, 100);
                         }
                     }
                     break;

@@ -55,7 +55,7 @@ namespace unzip.Intermediate
         {
             // All compression, including the callbacks it raises, runs on a pool thread so the
             // window stays responsive.
-            var ret = await Task.Run(() => {
+            return await Task.Run(() => {
                 SevenZipRT.CompressArchiveResult result = SevenZipRT.CompressArchiveResult.Failed;
                 // load 7z lib
                 string dllPath = "";
@@ -107,7 +107,6 @@ namespace unzip.Intermediate
                 }
                 return result;
             });
-            return ret;
         }
 
         [System.Runtime.Versioning.SupportedOSPlatform("windows10.0.18362.0")]
@@ -180,8 +179,7 @@ namespace unzip.Intermediate
         private void UpdateProgressBar()
         {
             CurDispatcherQueue?.TryEnqueue(DispatcherQueuePriority.Normal, () => {
-                int percent = 100;
-                this.progressbarModelView.Progress = percent;
+                this.progressbarModelView.Progress = 100;
             });
         }
 

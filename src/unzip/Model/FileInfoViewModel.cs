@@ -21,7 +21,7 @@ namespace unzip.Model
 
         public void AddFileInfo(FileInfo fileInfo)
         {
-            infos.Add(fileInfo as Info);
+            infos.Add(fileInfo);
         }
 
         /// <summary>
