@@ -38,7 +38,7 @@ namespace unzip.Intermediate
         /// Reopens the already initialised archive with no password and maps a true result to
         /// Success, otherwise returns the status the proxy reported.
         /// </summary>
-        private SevenZipRT.OpenArchiveResult lv()
+        private SevenZipRT.OpenArchiveResult ReOpen()
         {
             bool result = false;
             SevenZipRT.OpenArchiveResult openArchiveResult = SevenZipRT.OpenArchiveResult.Success;
