@@ -51,8 +51,8 @@ namespace TALTEMEX
             // Null and objects of any other type are never equal.
             if (obj is ScanEventArgs)
             {
-                ScanEventArgs ep = (ScanEventArgs)obj;
-                return this == ep;
+                ScanEventArgs other = (ScanEventArgs)obj;
+                return this == other;
             }
             else
             {

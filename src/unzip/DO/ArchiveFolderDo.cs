@@ -244,15 +244,15 @@ namespace unzip.DO
         public void GetRealIndices(UInt32[] indices, List<UInt32> realIndices)
         {
             realIndices.Clear();
-            foreach (var t in indices)
+            foreach (var itemIndex in indices)
             {
-                if (t < Folders.Count)
+                if (itemIndex < Folders.Count)
                 {
-                    Folders[Convert.ToInt32(t)].AddRealIndices(realIndices);
+                    Folders[Convert.ToInt32(itemIndex)].AddRealIndices(realIndices);
                 }
                 else
                 {
-                    realIndices.Add(Files[Convert.ToInt32(t) - Folders.Count].Index);
+                    realIndices.Add(Files[Convert.ToInt32(itemIndex) - Folders.Count].Index);
                 }
             }
 

@@ -140,9 +140,9 @@ namespace unzip.Intermediate
                     // Percent is computed in double and capped at 100 so a done count above total
                     // never shows more than full; a zero total shows 0 instead of dividing by
                     // zero. Example: done 150, total 600 gives 25.
-                    ulong percent1 = (ulong)(total == 0 ? 0d : (100d * done / total <= 100d ? 100d * done / total : 100d));
+                    ulong startPercent = (ulong)(total == 0 ? 0d : (100d * done / total <= 100d ? 100d * done / total : 100d));
                     CurDispatcherQueue?.TryEnqueue(DispatcherQueuePriority.Normal, () => {
-                        this.progressbarModelView.Progress = (int)percent1;
+                        this.progressbarModelView.Progress = (int)startPercent;
                     });
                     break;
                 case CompressEventType.OnProgress:
