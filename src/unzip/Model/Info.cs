@@ -8,7 +8,7 @@ namespace unzip.Model
     public class Info
     {
         private string name;
-        private string size;
+        private string displaySize;
         public uint ID { get; set; }
         public string Name
         {
@@ -42,9 +42,9 @@ namespace unzip.Model
             {
                 return "";
             }
-            if (!string.IsNullOrEmpty(size))
+            if (!string.IsNullOrEmpty(displaySize))
             {
-                return size;
+                return displaySize;
             }
             return "0";
         }
@@ -64,11 +64,11 @@ namespace unzip.Model
                 }
                 else
                 {
-                    if (!string.IsNullOrEmpty(size))
+                    if (!string.IsNullOrEmpty(displaySize))
                     {
                         // The stored text is shown with a KB suffix appended as is, for example
                         // "12" becomes "12KB".
-                        return size + "KB";
+                        return displaySize + "KB";
                     }
                     return "0KB";
                 }
@@ -76,7 +76,7 @@ namespace unzip.Model
             // Setting DisplaySize stores the text read back by getSize.
             set
             {
-                size = value;
+                displaySize = value;
             }
         }
         public string FullPath
@@ -91,7 +91,7 @@ namespace unzip.Model
         {
             name = string.Empty;
             ModifyDate = string.Empty;
-            size = string.Empty;
+            displaySize = string.Empty;
         }
     }
 }
