@@ -202,11 +202,11 @@ namespace unzip.Frwk
         public static async void ClearPreviewTempFolder()
         {
             StorageFolder localCacheFolder = await ThisPackage.Instance.LocalCacheFolder;
-            if (await FileUtility.FolderExistAsync(localCacheFolder, "PreviewTmp"))
+            if (await FileUtility.FolderExistAsync(localCacheFolder, CommonDef.PreviewTempDir))
             {
                 try
                 {
-                    StorageFolder tmpFolder = await localCacheFolder.GetFolderAsync("PreviewTmp");
+                    StorageFolder tmpFolder = await localCacheFolder.GetFolderAsync(CommonDef.PreviewTempDir);
                     await tmpFolder.DeleteAsync();
                 }
                 catch (Exception e)
