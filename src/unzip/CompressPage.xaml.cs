@@ -169,7 +169,7 @@ namespace unzip
                 string archivePath = System.IO.Path.Combine(options.OutputFolder, archiveFileName);
                 if (System.IO.File.Exists(archivePath))
                 {
-                    if (await UIUtility.NotifyAddFileOveride(true, archiveFileName) != UserChoice.OK)
+                    if (await UIUtility.NotifyAddFileOverride(true, archiveFileName) != UserChoice.OK)
                     {
                         return;
                     }

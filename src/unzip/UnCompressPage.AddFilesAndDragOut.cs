@@ -238,7 +238,7 @@ namespace unzip
             {
                 // Runs even after cancel or failure, so the panel buttons always match the current
                 // list.
-                ReferashPanelBtnState();
+                RefreshPanelBtnState();
                 isDialogLoading = false;
             }
         }

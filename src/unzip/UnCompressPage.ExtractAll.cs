@@ -303,7 +303,7 @@ namespace unzip
 					item.ExtractResult = SevenZipRT.ExtractArchiveResult.None;
 					item.Archive.UnBindDelegate();
 				}
-				ReferashPanelBtnState();
+				RefreshPanelBtnState();
 			}
 		}
 	}

@@ -361,7 +361,7 @@ namespace unzip
                 currentArchiveTask.ExtractResult = SevenZipRT.ExtractArchiveResult.None;
                 // 解压运行完成后解绑
                 currentArchiveTask.Archive.UnBindDelegate ();
-                ReferashPanelBtnState ();
+                RefreshPanelBtnState ();
             }
         }
 

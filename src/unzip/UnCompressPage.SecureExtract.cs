@@ -150,11 +150,11 @@ namespace unzip
                 UIUtility.NotifyHideProgressbar();
                 List<ArchiveTask> noErrorTasks = new List<ArchiveTask>();
                 List<ArchiveTask> cancelTasks = new List<ArchiveTask>();
-                List<ArchiveTask> sccessTasks = new List<ArchiveTask>();
+                List<ArchiveTask> successTasks = new List<ArchiveTask>();
                 foreach (ArchiveTask task in archiveTasks)
                 {
                     if (task.ExtractResult == ExtractArchiveResult.Success)
-                        sccessTasks.Add(task);
+                        successTasks.Add(task);
                     else if (task.ExtractResult == ExtractArchiveResult.Cancel)
                         cancelTasks.Add(task);
                     else
@@ -177,7 +177,7 @@ namespace unzip
                     if (tempNoErrorTask == null && tempCancelTask == null)
                     {
                         skippedTask.ExtractResult = ExtractArchiveResult.Success;
-                        sccessTasks.Add(skippedTask);
+                        successTasks.Add(skippedTask);
                     }
                     else if (tempNoErrorTask != null)
                     {
@@ -213,7 +213,7 @@ namespace unzip
                         isSuccess = await UIUtility.NotifyExtractDangerousFile(true);
 
                 }
-                else if (noErrorTasks.Count == 0 && sccessTasks.Count > 0)
+                else if (noErrorTasks.Count == 0 && successTasks.Count > 0)
                 {
                     TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.SecureExtract.Success");
                     CommConfigHelper.SetUncompressResult(true);
@@ -250,26 +250,26 @@ namespace unzip
                     folderOptions.ItemsToSelect.Clear();
                     // With exactly one success, the extracted folder itself is opened. With
                     // several, the output folder is opened with each extracted folder selected. A
-                    // successful duplicate adds its entry to sccessTasks, so two copies of one
+                    // successful duplicate adds its entry to successTasks, so two copies of one
                     // archive take the multi-select path.
-                    if (sccessTasks.Count == 1)
+                    if (successTasks.Count == 1)
                     {
-                        string srcDir = sccessTasks[0].Archive.OutputFolderPath;
-                        var destAchiver = await outputFolder.GetFolderAsync(Path.GetFileName(srcDir));
-                        if (destAchiver != null)
+                        string srcDir = successTasks[0].Archive.OutputFolderPath;
+                        var extractedFolder = await outputFolder.GetFolderAsync(Path.GetFileName(srcDir));
+                        if (extractedFolder != null)
                         {
-                            await Launcher.LaunchFolderAsync(destAchiver);
+                            await Launcher.LaunchFolderAsync(extractedFolder);
                         }
                     }
                     else
                     {
-                        foreach (var archiveTask in sccessTasks)
+                        foreach (var archiveTask in successTasks)
                         {
                             string srcDirPath = archiveTask.Archive.OutputFolderPath;
                             if (srcDirPath != null)
                             {
-                                IStorageItem sccessItem = await outputFolder.GetItemAsync(Path.GetFileName(srcDirPath));
-                                folderOptions.ItemsToSelect.Add(sccessItem);
+                                IStorageItem successItem = await outputFolder.GetItemAsync(Path.GetFileName(srcDirPath));
+                                folderOptions.ItemsToSelect.Add(successItem);
                             }
                         }                      
                         await Launcher.LaunchFolderAsync(outputFolder, folderOptions);
@@ -286,7 +286,7 @@ namespace unzip
                 }
                 outputFolder = null;
                 skippedTasks = null;
-                sccessTasks = null;
+                successTasks = null;
             }
             catch (Exception ex)
             {
@@ -320,7 +320,7 @@ namespace unzip
                     task.ExtractResult = ExtractArchiveResult.None;
                     task.Archive.UnBindDelegate();
                 }
-                ReferashPanelBtnState();
+                RefreshPanelBtnState();
                 UIUtility.SetSecureFlag(false);
             }
         }

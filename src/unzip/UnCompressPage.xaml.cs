@@ -84,7 +84,7 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
         UIUtility.CurDispatcherQueue = dispatcherQueue;
         menuItemOpen.Text = ResMgr.T("UNCOMPRESS_MENU_OPEN");
         menuItemExtract.Text = ResMgr.T("UNCOMPRESS_MENU_EXTRACT");
-        ReferashPanelBtnState();
+        RefreshPanelBtnState();
     }
 
     /// <summary>
@@ -246,7 +246,7 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
             curStorageFileList.Add(file);
             DataSource.Add(await CreateArchiveTreeViewItemAsync(new ArchiveFolderDo { Name = file.Name, FullPath = file.Path }));
         }
-        ReferashPanelBtnState();
+        RefreshPanelBtnState();
     }
 
     /// <summary>
@@ -315,19 +315,19 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
     private void DisableAllComponents()
     {
         isBusy = true;
-        ReferashPanelBtnState();
+        RefreshPanelBtnState();
     }
 
     private void EnableAllComponents()
     {
         isBusy = false;
-        ReferashPanelBtnState();
+        RefreshPanelBtnState();
     }
 
     /// <summary>
     /// Nothing can be used while the page is busy; extracting needs at least one archive.
     /// </summary>
-    private void ReferashPanelBtnState()
+    private void RefreshPanelBtnState()
     {
         btnAddZipFile.IsEnabled = !isBusy;
         btnExtractAll.IsEnabled = btnSecureExtract.IsEnabled = !isBusy && curStorageFileList.Count > 0;

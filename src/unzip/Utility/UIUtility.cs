@@ -376,7 +376,7 @@ namespace unzip.Utility
             return curDialog.CompressOptionDialogResult;
         }
 
-        public static async Task<UserChoice> NotifyAddFileOveride(bool isFile, string fileName)
+        public static async Task<UserChoice> NotifyAddFileOverride(bool isFile, string fileName)
         {
             var curDialog = new CompressAddFileReplace(isFile, fileName);
             await curDialog.ShowAsyncQueue();
