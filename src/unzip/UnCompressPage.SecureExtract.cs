@@ -42,7 +42,7 @@ namespace unzip
         {
             TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.BtnSecureExtract.Click");
             log.Info("btnSecureExtract_Click.Start");
-            ArchiveTask testTask = null;
+            ArchiveTask infectedTask = null;
             try
             {
                 DisableAllComponents();
@@ -136,11 +136,11 @@ namespace unzip
                     ATSEHelper.Instance.SetPassword(item.Archive.ArchiverPsd);
                     
                     // Any nonzero scan result counts as a threat. Scanning stops at the first hit,
-                    // so testTask holds only the first flagged archive and the later archives are
+                    // so infectedTask holds only the first flagged archive and the later archives are
                     // not scanned.
                     if (await ATSEHelper.Instance.Scan(item.ArchivePath) != 0)
                     {
-                        testTask = item;
+                        infectedTask = item;
                         log.Info("btnSecureExtract_Click.ATSE Scan virus found");
                         break;
                     }
@@ -148,7 +148,7 @@ namespace unzip
                 ATSEHelper.Instance.SetCancelFlag(false);
                 log.Info("btnSecureExtract_Click.ATSE Scan success"); 
                 UIUtility.NotifyHideProgressbar();
-                List<ArchiveTask> noErrorTasks = new List<ArchiveTask>();
+                List<ArchiveTask> failedTasks = new List<ArchiveTask>();
                 List<ArchiveTask> cancelTasks = new List<ArchiveTask>();
                 List<ArchiveTask> successTasks = new List<ArchiveTask>();
                 foreach (ArchiveTask task in archiveTasks)
@@ -158,7 +158,7 @@ namespace unzip
                     else if (task.ExtractResult == ExtractArchiveResult.Cancel)
                         cancelTasks.Add(task);
                     else
-                        noErrorTasks.Add(task);
+                        failedTasks.Add(task);
                     if (task.Archive.fileExtensionCount.Count > 0)
                     {
                         var properties = new Dictionary<string, string>();
@@ -172,22 +172,22 @@ namespace unzip
                 // canceled list, it must have succeeded, so the duplicate is counted as a success.
                 foreach (ArchiveTask skippedTask in skippedTasks)
                 {
-                    var tempCancelTask = cancelTasks.Find(item => item.ArchivePath == skippedTask.ArchivePath);
-                    var tempNoErrorTask = noErrorTasks.Find(item => item.ArchivePath == skippedTask.ArchivePath);
-                    if (tempNoErrorTask == null && tempCancelTask == null)
+                    var canceledTask = cancelTasks.Find(item => item.ArchivePath == skippedTask.ArchivePath);
+                    var failedTask = failedTasks.Find(item => item.ArchivePath == skippedTask.ArchivePath);
+                    if (failedTask == null && canceledTask == null)
                     {
                         skippedTask.ExtractResult = ExtractArchiveResult.Success;
                         successTasks.Add(skippedTask);
                     }
-                    else if (tempNoErrorTask != null)
+                    else if (failedTask != null)
                     {
-                        skippedTask.ExtractResult = tempNoErrorTask.ExtractResult;
-                        noErrorTasks.Add(skippedTask);
+                        skippedTask.ExtractResult = failedTask.ExtractResult;
+                        failedTasks.Add(skippedTask);
                     }
                     else
                     {
 
-                        skippedTask.ExtractResult = tempCancelTask.ExtractResult;
+                        skippedTask.ExtractResult = canceledTask.ExtractResult;
                         cancelTasks.Add(skippedTask);
 
                     }
@@ -201,7 +201,7 @@ namespace unzip
                 // canceled. A threat wins even if some extractions failed. The success dialog
                 // needs no failures and at least one success, so a mix of successes and cancels
                 // still counts as success.
-                if (testTask != null)
+                if (infectedTask != null)
                 {
                     if(isTMMS == true)
                     {
@@ -213,7 +213,7 @@ namespace unzip
                         isSuccess = await UIUtility.NotifyExtractDangerousFile(true);
 
                 }
-                else if (noErrorTasks.Count == 0 && successTasks.Count > 0)
+                else if (failedTasks.Count == 0 && successTasks.Count > 0)
                 {
                     TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.SecureExtract.Success");
                     CommConfigHelper.SetUncompressResult(true);
@@ -225,12 +225,12 @@ namespace unzip
                         isSuccess = await UIUtility.NotifyExtractNoVirus(true);
                 
                 }
-                else if (noErrorTasks.Count > 0)
+                else if (failedTasks.Count > 0)
                 {
                     
                     TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.SecureExtract.Failed");
                     List<string> dialogInfos = new List<string>();
-                    foreach (var task in noErrorTasks)
+                    foreach (var task in failedTasks)
                     {
                         dialogInfos.Add(task.RootFolder.Name);
                     }

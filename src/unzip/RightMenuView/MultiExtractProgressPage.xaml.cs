@@ -65,16 +65,16 @@ namespace unzip.RightMenuView
         protected override async void OnNavigatedTo(NavigationEventArgs e)
         {
             base.OnNavigatedTo(e);
-            NavigateArgsForSimpleWindow m = e.Parameter as NavigateArgsForSimpleWindow;
-            if (m == null)
+            NavigateArgsForSimpleWindow navArgs = e.Parameter as NavigateArgsForSimpleWindow;
+            if (navArgs == null)
                 return;
-            if ((((m.ArchiveTasks == null || m.OutputFolder == null ? 1 : 0) | (m.SimpleWindow == null ? 1 : 0)) != 0))
+            if ((((navArgs.ArchiveTasks == null || navArgs.OutputFolder == null ? 1 : 0) | (navArgs.SimpleWindow == null ? 1 : 0)) != 0))
                 return;
-            this.archiveTasks = m.ArchiveTasks;
-            this.skippedTasks = m.SkippedTasks;
-            this.outputFolder = m.OutputFolder;
-            this.curWindow = m.SimpleWindow;
-            this.curIndex = m.CurIndex;
+            this.archiveTasks = navArgs.ArchiveTasks;
+            this.skippedTasks = navArgs.SkippedTasks;
+            this.outputFolder = navArgs.OutputFolder;
+            this.curWindow = navArgs.SimpleWindow;
+            this.curIndex = navArgs.CurIndex;
             try
             {
                 // The shared dispatcher queue is replaced on every navigation so progress updates
@@ -289,28 +289,28 @@ namespace unzip.RightMenuView
             }
         }
         /// <summary>
-        /// Sorts every task into failed (taskInfo1), canceled (taskInfo2) and succeeded
-        /// (taskInfo3), then picks the final step. Any failure outranks success, and the window
-        /// closes only when nothing failed and nothing succeeded.
+        /// Sorts every task into failed, canceled and succeeded, then picks the final step. Any
+        /// failure outranks success, and the window closes only when nothing failed and nothing
+        /// succeeded.
         /// </summary>
         private async Task HandleExtractResult()
         {
-            List<ArchiveTask> taskInfo1 = new List<ArchiveTask>();
-            List<ArchiveTask> taskInfo2 = new List<ArchiveTask>();
-            List<ArchiveTask> taskInfo3 = new List<ArchiveTask>();
+            List<ArchiveTask> failedTasks = new List<ArchiveTask>();
+            List<ArchiveTask> canceledTasks = new List<ArchiveTask>();
+            List<ArchiveTask> succeededTasks = new List<ArchiveTask>();
             foreach (ArchiveTask task in this.archiveTasks)
             {
                 if (task.ExtractResult == ExtractArchiveResult.Success)
                 {
-                    taskInfo3.Add(task);
+                    succeededTasks.Add(task);
                 }
                 else if (task.ExtractResult == ExtractArchiveResult.Cancel)
                 {
-                    taskInfo2.Add(task);
+                    canceledTasks.Add(task);
                 }
                 else
                 {
-                    taskInfo1.Add(task);
+                    failedTasks.Add(task);
                 }
                 // Reports the per-extension file counts gathered during extraction, for archives
                 // that recorded any.
@@ -330,22 +330,22 @@ namespace unzip.RightMenuView
                 while (enumerator.MoveNext())
                 {
                     ArchiveTask skippedTask = enumerator.Current;
-                    ArchiveTask archiveTask1 = taskInfo2.Find((Predicate<ArchiveTask>)(item => item.ArchivePath == skippedTask.ArchivePath));
-                    ArchiveTask archiveTask2 = taskInfo1.Find((Predicate<ArchiveTask>)(item => item.ArchivePath == skippedTask.ArchivePath));
-                    if (archiveTask2 == null && archiveTask1 == null)
+                    ArchiveTask canceledTask = canceledTasks.Find((Predicate<ArchiveTask>)(item => item.ArchivePath == skippedTask.ArchivePath));
+                    ArchiveTask failedTask = failedTasks.Find((Predicate<ArchiveTask>)(item => item.ArchivePath == skippedTask.ArchivePath));
+                    if (failedTask == null && canceledTask == null)
                     {
                         skippedTask.ExtractResult = ExtractArchiveResult.Success;
-                        taskInfo3.Add(skippedTask);
+                        succeededTasks.Add(skippedTask);
                     }
-                    else if (archiveTask2 != null)
+                    else if (failedTask != null)
                     {
-                        skippedTask.ExtractResult = archiveTask2.ExtractResult;
-                        taskInfo1.Add(skippedTask);
+                        skippedTask.ExtractResult = failedTask.ExtractResult;
+                        failedTasks.Add(skippedTask);
                     }
                     else
                     {
-                        skippedTask.ExtractResult = archiveTask1.ExtractResult;
-                        taskInfo2.Add(skippedTask);
+                        skippedTask.ExtractResult = canceledTask.ExtractResult;
+                        canceledTasks.Add(skippedTask);
                     }
                     // Skipped tasks are appended to archiveTasks so the success page receives the
                     // full list. This is the reason the loop uses an explicit enumerator over
@@ -355,7 +355,7 @@ namespace unzip.RightMenuView
             }
             // Success requires no failures and at least one success, so a mix of successes and
             // cancels still counts as success.
-            if (taskInfo1.Count == 0 && taskInfo3.Count > 0)
+            if (failedTasks.Count == 0 && succeededTasks.Count > 0)
             {
                 TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.ExtractAll.Success");
                 unzip.Common.CommConfigHelper.SetUncompressResult(true);
@@ -376,11 +376,11 @@ namespace unzip.RightMenuView
                     });
                 });
             }
-            else if (taskInfo1.Count > 0)
+            else if (failedTasks.Count > 0)
             {
                 TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.ExtractAll.Failed");
                 // The failure page receives only the failed tasks, with no skipped list.
-                NavigateArgsForSimpleWindow args = new NavigateArgsForSimpleWindow(taskInfo1, (List<ArchiveTask>)null, this.outputFolder, this.curWindow, this.curIndex);
+                NavigateArgsForSimpleWindow args = new NavigateArgsForSimpleWindow(failedTasks, (List<ArchiveTask>)null, this.outputFolder, this.curWindow, this.curIndex);
                 await Task.Run(() =>
                 {
                     dispatcherQueue.TryEnqueue(() =>

@@ -52,16 +52,16 @@ namespace unzip.RightMenuView
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
             base.OnNavigatedTo(e);
-            NavigateArgsForSimpleWindow m = e.Parameter as NavigateArgsForSimpleWindow;
-            if (m == null)
+            NavigateArgsForSimpleWindow navArgs = e.Parameter as NavigateArgsForSimpleWindow;
+            if (navArgs == null)
                 return;
-            if ((((m.ArchiveTasks == null || m.OutputFolder == null ? 1 : 0) | (m.SimpleWindow == null ? 1 : 0)) != 0))
+            if ((((navArgs.ArchiveTasks == null || navArgs.OutputFolder == null ? 1 : 0) | (navArgs.SimpleWindow == null ? 1 : 0)) != 0))
                 return;
-            this.archiveTasks = m.ArchiveTasks;
-            this.skippedTasks = m.SkippedTasks;
-            this.outputFolder = m.OutputFolder;
-            this.curWindow = m.SimpleWindow;
-            this.curIndex = m.CurIndex;
+            this.archiveTasks = navArgs.ArchiveTasks;
+            this.skippedTasks = navArgs.SkippedTasks;
+            this.outputFolder = navArgs.OutputFolder;
+            this.curWindow = navArgs.SimpleWindow;
+            this.curIndex = navArgs.CurIndex;
             ArchiveTask archiveTask = this.archiveTasks[this.curIndex];
             this.psdControl.IsMultiple = this.archiveTasks.Count > 1;
             this.psdControl.FileName = archiveTask.RootFolder.Name;
