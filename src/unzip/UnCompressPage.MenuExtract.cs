@@ -104,10 +104,10 @@ namespace unzip
                 }
                 // The freshly loaded node replaces the placeholder at the same position, so the
                 // tree order stays the same after loading.
-                int i = this.DataSource.IndexOf (info);
-                Model.ArchiveTreeViewItem j = await GetChildNodeFromFolderDo (info, currentArchiveTask.RootFolder);
+                int position = this.DataSource.IndexOf (info);
+                Model.ArchiveTreeViewItem loadedNode = await GetChildNodeFromFolderDo (info, currentArchiveTask.RootFolder);
                 DataSource.Remove (info);
-                DataSource.Insert (i, j);
+                DataSource.Insert (position, loadedNode);
             }
             else {
 
@@ -130,11 +130,11 @@ namespace unzip
             }
             uint[] indices = null;
             // 这里index的计算是有问题的，改用fullpath对比
-            string dictPath = info.FullPath.TrimEnd ('\\');
-            int index1 = dictPath.LastIndexOf ('\\');
+            string itemPath = info.FullPath.TrimEnd ('\\');
+            int separatorIndex = itemPath.LastIndexOf ('\\');
             string folderPath;
-            if (index1 != -1) {
-                folderPath = dictPath.Substring (0, index1);
+            if (separatorIndex != -1) {
+                folderPath = itemPath.Substring (0, separatorIndex);
             }
             else {
                 folderPath = null;
@@ -167,10 +167,10 @@ namespace unzip
                     string currpath = info.FullPath;
                     if (currpath.EndsWith (@"\"))
                         currpath = currpath.Substring (0, currpath.Length - 1);
-                    foreach (var item in currpath.Split (@"\")) {
-                        foreach (ArchiveFolderDo item1 in targetFolder.Folders) {
-                            if (item1.Name.Equals (item)) {
-                                targetFolder = item1;
+                    foreach (var segment in currpath.Split (@"\")) {
+                        foreach (ArchiveFolderDo subFolder in targetFolder.Folders) {
+                            if (subFolder.Name.Equals (segment)) {
+                                targetFolder = subFolder;
                                 break;
                             }
                         }
@@ -220,9 +220,9 @@ namespace unzip
                 // The progress bar is hidden before the result dialogs open; the finally block
                 // hides it again for the paths that throw.
                 UIUtility.NotifyHideProgressbar ();
-                string ext2 = Path.GetExtension (currentArchiveTask.RootFolder.FullPath);
+                string fileExtension = Path.GetExtension (currentArchiveTask.RootFolder.FullPath);
                 var dict = new Dictionary<string, string>();
-                dict.Add("fileExtension", ext2);
+                dict.Add("fileExtension", fileExtension);
                 #region 统计结果
 
                 if (result == ExtractArchiveResult.Success)

@@ -212,10 +212,10 @@ namespace unzip.RightMenuView
                                         // one, because auto-rename may have changed the folder
                                         // name.
                                         var outputFolderPath = archiveTask.Archive.OutputFolderPath;
-                                        var v = await outputFolder.GetFolderAsync(Path.GetFileName(outputFolderPath)) as StorageFolder;
-                                        if (v != null)
+                                        var resultFolder = await outputFolder.GetFolderAsync(Path.GetFileName(outputFolderPath)) as StorageFolder;
+                                        if (resultFolder != null)
                                         {
-                                            await Launcher.LaunchFolderAsync(v);
+                                            await Launcher.LaunchFolderAsync(resultFolder);
                                         }
                                         // Default-app prompt is raised before the window closes.
                                         if (CommConfigHelper.IsNeedFileExtDlg())

@@ -63,7 +63,7 @@ public class FileSystemWatchUtility
         // Fires once for every matching file created anywhere under a watched root, possibly on a
         // watcher thread.
         string filePath;
-        StorageFile sf;
+        StorageFile markerFile;
         StorageFolder parentFolder;
         try
             {
@@ -74,8 +74,8 @@ public class FileSystemWatchUtility
                 }
             filePath = e.FullPath;
 
-            sf = await StorageFile.GetFileFromPathAsync(filePath);
-            parentFolder = await sf.GetParentAsync();
+            markerFile = await StorageFile.GetFileFromPathAsync(filePath);
+            parentFolder = await markerFile.GetParentAsync();
 
             //ローカルキャッシュフォルダ以外に作成されているか
    
@@ -98,9 +98,9 @@ public class FileSystemWatchUtility
                     {
                     await file.DeleteAsync();
                     }
-                if (sf != null)
+                if (markerFile != null)
                     {
-                    await sf.DeleteAsync();
+                    await markerFile.DeleteAsync();
                     }
                 }
            
