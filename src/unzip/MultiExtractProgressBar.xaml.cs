@@ -20,7 +20,7 @@ namespace unzip
         /// <summary>
         /// Raised by the cancel-all button; the dialog stays open until the extraction ends.
         /// </summary>
-        public event RoutedEventHandler OnSigleExtractPbClick
+        public event RoutedEventHandler OnMultiExtractPbClick
         {
             add { progressControl.OnMultiExtractPbClick += value; }
             remove { progressControl.OnMultiExtractPbClick -= value; }

@@ -13,14 +13,14 @@ namespace unzip
         /// <summary>
         /// True when the dialog was closed with OK, false when it was dismissed.
         /// </summary>
-        public bool flag { get; private set; }
+        public bool Response { get; private set; }
 
         public PreviewFailedDialog(string key)
         {
             Content = new TextBlock { Text = ResMgr.T(key), TextWrapping = Microsoft.UI.Xaml.TextWrapping.Wrap };
             PrimaryButtonText = ResMgr.T("POPUP_DIALOAG_OK_BTN");
             DefaultButton = ContentDialogButton.Primary;
-            PrimaryButtonClick += (sender, args) => flag = true;
+            PrimaryButtonClick += (sender, args) => Response = true;
         }
     }
 }

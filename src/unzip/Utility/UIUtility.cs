@@ -218,7 +218,7 @@ namespace unzip.Utility
                                 {
                                     progressBarVM = progressInfoViewModel
                                 };
-                                multiExtractProgressBar.OnSigleExtractPbClick += progressInfoViewModel.BtnCancel_Click;
+                                multiExtractProgressBar.OnMultiExtractPbClick += progressInfoViewModel.BtnCancel_Click;
                                 multiExtractProgressBar.OnPbCancelIconClick += progressInfoViewModel.cancelIcon_Click;
 
                                 curContentDialog = multiExtractProgressBar;
@@ -287,7 +287,7 @@ namespace unzip.Utility
         {
             var curDialog = new PreviewFailedDialog(key);
             await curDialog.ShowAsyncQueue();
-            return curDialog.flag;
+            return curDialog.Response;
         }
 
         public static async Task NotifyExtractFail()
