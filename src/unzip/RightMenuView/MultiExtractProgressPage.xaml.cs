@@ -68,7 +68,7 @@ namespace unzip.RightMenuView
             NavigateArgsForSimpleWindow navArgs = e.Parameter as NavigateArgsForSimpleWindow;
             if (navArgs == null)
                 return;
-            if ((((navArgs.ArchiveTasks == null || navArgs.OutputFolder == null ? 1 : 0) | (navArgs.SimpleWindow == null ? 1 : 0)) != 0))
+            if (navArgs.ArchiveTasks == null || navArgs.OutputFolder == null || navArgs.SimpleWindow == null)
                 return;
             this.archiveTasks = navArgs.ArchiveTasks;
             this.skippedTasks = navArgs.SkippedTasks;
@@ -264,9 +264,7 @@ namespace unzip.RightMenuView
                         };
                         TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.Extract.UnknownFailed", paramObj5, null);
 
-                        log4net.ILog log = MultiExtractProgressPage.log;
-                        string str5 = "SingleExtractProgressBarPage.ExtractResult is:" + task.ExtractResult.ToString();
-                        log.Info((object)str5);
+                        log.Info("SingleExtractProgressBarPage.ExtractResult is:" + task.ExtractResult.ToString());
                         break;
                 }
             }
@@ -275,17 +273,12 @@ namespace unzip.RightMenuView
                 Dictionary<string, string> paramObj6 = new Dictionary<string, string>
                 {
                     { "param","multiple" },
-                     { "result",ex.Message.ToString() }
+                     { "result",ex.Message }
                 };
                 TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.Extract.UnknownFailed", paramObj6, null);
 
-                log4net.ILog log = MultiExtractProgressPage.log;
-                string str1 = "SingleExtractProgressBarPage.Exception.Message:" + ex.Message;
-                log.Info((object)str1);
-
-                log4net.ILog log2 = MultiExtractProgressPage.log;
-                string str2 = "SingleExtractProgressBarPage.Exception.StackTrace:" + ex.StackTrace;
-                log2.Info((object)str2);
+                log.Info("SingleExtractProgressBarPage.Exception.Message:" + ex.Message);
+                log.Info("SingleExtractProgressBarPage.Exception.StackTrace:" + ex.StackTrace);
             }
         }
         /// <summary>
@@ -325,33 +318,28 @@ namespace unzip.RightMenuView
             }
             // A skipped task takes the result of the processed task with the same ArchivePath.
             // Failed is checked before canceled, and one with no match counts as success.
-            using (List<ArchiveTask>.Enumerator enumerator = this.skippedTasks.GetEnumerator())
+            foreach (ArchiveTask skippedTask in this.skippedTasks)
             {
-                while (enumerator.MoveNext())
+                ArchiveTask canceledTask = canceledTasks.Find(item => item.ArchivePath == skippedTask.ArchivePath);
+                ArchiveTask failedTask = failedTasks.Find(item => item.ArchivePath == skippedTask.ArchivePath);
+                if (failedTask == null && canceledTask == null)
                 {
-                    ArchiveTask skippedTask = enumerator.Current;
-                    ArchiveTask canceledTask = canceledTasks.Find((Predicate<ArchiveTask>)(item => item.ArchivePath == skippedTask.ArchivePath));
-                    ArchiveTask failedTask = failedTasks.Find((Predicate<ArchiveTask>)(item => item.ArchivePath == skippedTask.ArchivePath));
-                    if (failedTask == null && canceledTask == null)
-                    {
-                        skippedTask.ExtractResult = ExtractArchiveResult.Success;
-                        succeededTasks.Add(skippedTask);
-                    }
-                    else if (failedTask != null)
-                    {
-                        skippedTask.ExtractResult = failedTask.ExtractResult;
-                        failedTasks.Add(skippedTask);
-                    }
-                    else
-                    {
-                        skippedTask.ExtractResult = canceledTask.ExtractResult;
-                        canceledTasks.Add(skippedTask);
-                    }
-                    // Skipped tasks are appended to archiveTasks so the success page receives the
-                    // full list. This is the reason the loop uses an explicit enumerator over
-                    // skippedTasks rather than archiveTasks.
-                    this.archiveTasks.Add(skippedTask);
+                    skippedTask.ExtractResult = ExtractArchiveResult.Success;
+                    succeededTasks.Add(skippedTask);
                 }
+                else if (failedTask != null)
+                {
+                    skippedTask.ExtractResult = failedTask.ExtractResult;
+                    failedTasks.Add(skippedTask);
+                }
+                else
+                {
+                    skippedTask.ExtractResult = canceledTask.ExtractResult;
+                    canceledTasks.Add(skippedTask);
+                }
+                // Skipped tasks are appended to archiveTasks so the success page receives the
+                // full list.
+                this.archiveTasks.Add(skippedTask);
             }
             // Success requires no failures and at least one success, so a mix of successes and
             // cancels still counts as success.
@@ -367,11 +355,11 @@ namespace unzip.RightMenuView
                     {
                         if (isCleaneroneInstalled)
                         {
-                            this.curWindow.mainframe.Navigate(typeof(UnCompressCompletePage), (object)args, (Microsoft.UI.Xaml.Media.Animation.NavigationTransitionInfo)new Microsoft.UI.Xaml.Media.Animation.SuppressNavigationTransitionInfo());
+                            this.curWindow.mainframe.Navigate(typeof(UnCompressCompletePage), args, new Microsoft.UI.Xaml.Media.Animation.SuppressNavigationTransitionInfo());
                         }
                         else
                         {
-                            this.curWindow.mainframe.Navigate(typeof(UnCompressPageCompleteDownloadPage), (object)args, (Microsoft.UI.Xaml.Media.Animation.NavigationTransitionInfo)new Microsoft.UI.Xaml.Media.Animation.SuppressNavigationTransitionInfo());
+                            this.curWindow.mainframe.Navigate(typeof(UnCompressPageCompleteDownloadPage), args, new Microsoft.UI.Xaml.Media.Animation.SuppressNavigationTransitionInfo());
                         }
                     });
                 });
@@ -380,12 +368,12 @@ namespace unzip.RightMenuView
             {
                 TelemetryHelper.telemetryClient.TrackEvent("SimpleWindow.ExtractAll.Failed");
                 // The failure page receives only the failed tasks, with no skipped list.
-                NavigateArgsForSimpleWindow args = new NavigateArgsForSimpleWindow(failedTasks, (List<ArchiveTask>)null, this.outputFolder, this.curWindow, this.curIndex);
+                NavigateArgsForSimpleWindow args = new NavigateArgsForSimpleWindow(failedTasks, null, this.outputFolder, this.curWindow, this.curIndex);
                 await Task.Run(() =>
                 {
                     dispatcherQueue.TryEnqueue(() =>
                     {
-                        this.curWindow.mainframe.Navigate(typeof(UnCompressMultiFailPage), (object)args, (Microsoft.UI.Xaml.Media.Animation.NavigationTransitionInfo)new Microsoft.UI.Xaml.Media.Animation.SuppressNavigationTransitionInfo());
+                        this.curWindow.mainframe.Navigate(typeof(UnCompressMultiFailPage), args, new Microsoft.UI.Xaml.Media.Animation.SuppressNavigationTransitionInfo());
                     });
                 });
             }

@@ -55,7 +55,7 @@ namespace unzip.RightMenuView
             NavigateArgsForSimpleWindow navArgs = e.Parameter as NavigateArgsForSimpleWindow;
             if (navArgs == null)
                 return;
-            if ((((navArgs.ArchiveTasks == null || navArgs.OutputFolder == null ? 1 : 0) | (navArgs.SimpleWindow == null ? 1 : 0)) != 0))
+            if (navArgs.ArchiveTasks == null || navArgs.OutputFolder == null || navArgs.SimpleWindow == null)
                 return;
             this.archiveTasks = navArgs.ArchiveTasks;
             this.skippedTasks = navArgs.SkippedTasks;
