@@ -59,8 +59,7 @@ namespace unzip
             }
 
             log.Debug ("MenuFlyoutItemExtract_Click.BeforeShowSaveDialog");
-            StorageFolder outputFolder =  await UIUtility.ShowSaveDialogAsync (dispatcherQueue);
-            StorageFolder folder = outputFolder;
+            StorageFolder folder =  await UIUtility.ShowSaveDialogAsync (dispatcherQueue);
             log.Debug ("MenuFlyoutItemExtract_Click.AfterShowSaveDialog");
             if (folder == null) {
                 var tmpDict = new Dictionary<string, string> () { { "result", "outputFolder is null" } };

@@ -212,7 +212,7 @@ namespace unzip.RightMenuView
                                         // one, because auto-rename may have changed the folder
                                         // name.
                                         var outputFolderPath = archiveTask.Archive.OutputFolderPath;
-                                        var resultFolder = await outputFolder.GetFolderAsync(Path.GetFileName(outputFolderPath)) as StorageFolder;
+                                        var resultFolder = await outputFolder.GetFolderAsync(Path.GetFileName(outputFolderPath));
                                         if (resultFolder != null)
                                         {
                                             await Launcher.LaunchFolderAsync(resultFolder);

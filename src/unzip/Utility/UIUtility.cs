@@ -416,7 +416,7 @@ namespace unzip.Utility
             TaskCompletionSource<PasswordDialogResult> taskCompletionSource = new TaskCompletionSource<PasswordDialogResult>();
             // The dialog gets a multi-archive layout whenever more than one archive is in
             // progress.
-            bool isMulti = progressInfoViewModel.ProgressInfos.Count > 1 ? true : false;
+            bool isMulti = progressInfoViewModel.ProgressInfos.Count > 1;
             var dialog = new PasswordDialog(key, isMulti);
             dialog.OnPasswordDlgClick += (object sender, RoutedEventArgs args) =>
             {
