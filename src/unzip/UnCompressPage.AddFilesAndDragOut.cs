@@ -38,7 +38,7 @@ namespace unzip
             {
                 isDialogLoading = true;
                 TelemetryHelper.telemetryClient.TrackEvent("ExtractPage.AddZipFileBtn.Click");
-                var filter = new FileOpenPicker
+                var picker = new FileOpenPicker
                 {
                     SuggestedStartLocation = PickerLocationId.Desktop
                 };
@@ -203,20 +203,20 @@ namespace unzip
                 };
                 foreach (var item in types)
                 {
-                    filter.FileTypeFilter.Add(item);
+                    picker.FileTypeFilter.Add(item);
                 }
                 log.Debug("BtnAddZipFile,filePicker init success...");
                 // In a WinUI 3 desktop app Window.Current is null, and the picker must be tied to
                 // a window handle through IInitializeWithWindow or PickMultipleFilesAsync throws.
                 if (Microsoft.UI.Xaml.Window.Current == null)
                 {
-                    var initializeWithWindowWrapper = filter.As<IInitializeWithWindow>();
+                    var initializeWithWindowWrapper = picker.As<IInitializeWithWindow>();
                     var hwnd = UnCompressPage.GetActiveWindow();
                     initializeWithWindowWrapper.Initialize(hwnd);
                 }
 
                 log.Debug("BtnAddZipFile,before PickMultipleFilesAsync...");
-                var storageFiles = await filter.PickMultipleFilesAsync();
+                var storageFiles = await picker.PickMultipleFilesAsync();
                 log.Debug("BtnAddZipFile,after PickMultipleFilesAsync...");
                 // If the user cancels, the picker returns an empty list; the list is passed on as
                 // it is.

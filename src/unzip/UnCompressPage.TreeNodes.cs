@@ -20,8 +20,8 @@ namespace unzip
             // read there is written back into folderDo, so later display uses the disk value.
             if (new Regex(@"^[a-zA-Z]:(((\\(?! )[^/:*?<>\""|\\]+)+\\?)|(\\)?)\s*$").IsMatch(folderDo.FullPath))//根目录要检查>根目录文件可能被删除了
             {
-                var dirInfo = await StorageFile.GetFileFromPathAsync(folderDo.FullPath);
-                var fileInfo = await FileUtility.GetFileInfo(dirInfo);
+                var storageFile = await StorageFile.GetFileFromPathAsync(folderDo.FullPath);
+                var fileInfo = await FileUtility.GetFileInfo(storageFile);
                 treeViewItem.Size = folderDo.Size = fileInfo.Size;
                 treeViewItem.ModifyDate = fileInfo.ModifyDate;
                 treeViewItem.Icon = fileInfo.Icon.Source;
@@ -121,8 +121,8 @@ namespace unzip
                     // takes its size and date from the file system.
                     if (new Regex(@"^[a-zA-Z]:(((\\(?! )[^/:*?<>\""|\\]+)+\\?)|(\\)?)\s*$").IsMatch(curFolderDo.Folders[i].FullPath))
                     {
-                        var dirInfo = await StorageFile.GetFileFromPathAsync(curFolderDo.Folders[i].FullPath);
-                        var fileInfo = await FileUtility.GetFileInfo(dirInfo);
+                        var storageFile = await StorageFile.GetFileFromPathAsync(curFolderDo.Folders[i].FullPath);
+                        var fileInfo = await FileUtility.GetFileInfo(storageFile);
                         folderTreeViewItem.Size = curFolderDo.Folders[i].Size = fileInfo.Size;
                         folderTreeViewItem.ModifyDate = fileInfo.ModifyDate;
                     }

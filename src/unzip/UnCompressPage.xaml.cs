@@ -403,10 +403,10 @@ public sealed partial class UnCompressPage : Page, INotifyPropertyChanged
 
         if (await FileUtility.FileExistAsync(filepath))
         {
-            var processExists = archiveTasks.Find(item => item.ArchivePath == filepath);
-            if (processExists != null)
+            var openedTask = archiveTasks.Find(item => item.ArchivePath == filepath);
+            if (openedTask != null)
             {
-                return processExists;
+                return openedTask;
             }
 
             archiveFile = await StorageFile.GetFileFromPathAsync(filepath);

@@ -148,12 +148,12 @@ namespace unzip.Common
                         var storageItems = await e.DataView.GetStorageItemsAsync();
                         // The pattern is unanchored, so a matching item name may carry any prefix
                         // or suffix.
-                        Regex firstRegex = new Regex(@"RejectUnarchiver\d{4}-\d{2}-\d{2}-\d{2}-\d{2}-\d{2}");
+                        Regex tempItemRegex = new Regex(@"RejectUnarchiver\d{4}-\d{2}-\d{2}-\d{2}-\d{2}-\d{2}");
                         bool isMatch = false;
                         foreach (var item in storageItems)
                         {
                             // isMatch stays true once any item matches.
-                            isMatch |= firstRegex.IsMatch(item.Name);
+                            isMatch |= tempItemRegex.IsMatch(item.Name);
                             if (isMatch)
                             {
                                 e.AcceptedOperation = DataPackageOperation.None;
