@@ -45,11 +45,6 @@ namespace unzip.RightMenuView
             if (args == null) { return; }
             if (args.FilesInArchive == null) { return; }
             copyFile = args.TargetFile;
-            var FilesInArchive = args.FilesInArchive;
-            var CompressPath = args.CompressPath;
-            var CompressType = args.CompressType;
-            var CompressLevel = args.CompressLevel;
-            var CompressPassword = args.CompressPassword;
 
             try
             {
@@ -62,8 +57,8 @@ namespace unzip.RightMenuView
                 };
 
                 compressProgressBarControl.OnSigleExtractPbClick += BtnCancel_Click;
-                compressArchiveDelegate = new CompressArchiveDelegate(FilesInArchive, compressProgressBarControl.progressBarVM,
-                    DispatcherQueue, CompressPath, CompressType, CompressLevel, CompressPassword);
+                compressArchiveDelegate = new CompressArchiveDelegate(args.FilesInArchive, compressProgressBarControl.progressBarVM,
+                    DispatcherQueue, args.CompressPath, args.CompressType, args.CompressLevel, args.CompressPassword);
                 CompressArchiveResult archiveResult = await compressArchiveDelegate.CompressArchiveAsync();
                 switch (archiveResult)
                 {
