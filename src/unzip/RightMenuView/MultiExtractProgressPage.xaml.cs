@@ -112,7 +112,7 @@ namespace unzip.RightMenuView
                 }
                 // Extraction runs only for tasks not yet finished or blocked; already-finished
                 // results and a still-missing password skip straight to the routing switch.
-                if (!(task.ExtractResult == ExtractArchiveResult.Success || task.ExtractResult == ExtractArchiveResult.ExtractArchiveFailed || (task.ExtractResult == ExtractArchiveResult.Cancel || task.ExtractResult == ExtractArchiveResult.OpenArchiveNeedPassword)))
+                if (!(task.ExtractResult == ExtractArchiveResult.Success || task.ExtractResult == ExtractArchiveResult.ExtractArchiveFailed || task.ExtractResult == ExtractArchiveResult.Cancel || task.ExtractResult == ExtractArchiveResult.OpenArchiveNeedPassword))
                 {
                     CustomConfigInfo config = new CustomConfigInfo()
                     {
